@@ -24,8 +24,8 @@ using NChm;
 using AxSHDocVw;
 
 
-namespace CustomTools
-{
+
+
 	public partial class Form1 : System.Windows.Forms.Form
 	{
 		/// <summary>
@@ -1296,4 +1296,4 @@ namespace CustomTools
      
 		}
 	}
-}
+
