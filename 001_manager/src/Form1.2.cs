@@ -15,7 +15,7 @@ using System.Threading;
 
 using System.Runtime.InteropServices;
 
-using MenuImageLib;
+using Register;
 using AxSHDocVw;
 
 
@@ -1212,16 +1212,16 @@ public partial class Form1 : System.Windows.Forms.Form
             if (aa.Length != 0)
             {
                 int index = aa[0].Index;
-                Form1.forip = visitors.Items[index].SubItems[0].Text;
-                Form1.forsessionid = (string)visitors.Items[index].Tag;
-                if (Form1.forblock == 0)
+                forip = visitors.Items[index].SubItems[0].Text;
+                forsessionid = (string)visitors.Items[index].Tag;
+                if (forblock == 0)
                 {
-                    new blockuser(Form1.forip, 0);
+                    new blockuser(forip, 0);
                 }
 
                 else
                 {
-                    new blockuser(Form1.forsessionid, 1);
+                    new blockuser(forsessionid, 1);
                 }
             }
         }

@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using System.Threading;
 using System.Security.Cryptography;
 using AxSHDocVw;
-using Encryptor;
+using Register;
 using System.Globalization;
 using CustomUIControls;
 

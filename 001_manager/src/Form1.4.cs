@@ -5,7 +5,7 @@ using System.IO;
 using System.Web;
 using System.Threading;
 using Microsoft.Win32; 
-using Encryptor;
+using Register;
 using Word;
 
 /// <summary>
@@ -86,7 +86,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{ 
 				int selectedIndex3=tempItem[0].Index;
 				// Column 1 of the visitors list holds the page address that is shown.
-				this.BrowserControl.displayURL(visitors.Items[selectedIndex3].SubItems[1].Text);
+				BrowserControl.displayURL(visitors.Items[selectedIndex3].SubItems[1].Text);
 			}
 		}
 		catch (Exception)

@@ -610,7 +610,7 @@ public partial class Form1:Form
 				// The two flags alternate, so status changes only when the screen saver starts or
 				// stops, not on every pass. An operator who changes status by hand in between is
 				// not overridden each tick.
-				constants.SystemParametersInfo(constants.SPI_GETSCREENSAVERRUNNING,0,ref constants.bScreenSaverrunning,0);
+				constants.SystemParametersInfo(constants.screensaverrunning,0,ref constants.bScreenSaverrunning,0);
 				if (constants.bScreenSaverrunning)
 				{
 					comboBox1.SelectedItem = "Away";
@@ -622,7 +622,7 @@ public partial class Form1:Form
 			// still running then, so it does not undo the switch to Away.
 			if (constants.checkback)
 			{
-				constants.SystemParametersInfo(constants.SPI_GETSCREENSAVERRUNNING,0,ref constants.bScreenSaverrunning,0);
+				constants.SystemParametersInfo(constants.screensaverrunning,0,ref constants.bScreenSaverrunning,0);
 				if (!constants.bScreenSaverrunning)
 				{
 					comboBox1.SelectedItem = "Online";

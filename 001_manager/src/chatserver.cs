@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.IO;
-using ChatSDK;
 using System.Runtime.InteropServices;
 using CustomTools;
 /// <summary>

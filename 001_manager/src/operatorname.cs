@@ -28,6 +28,7 @@ public class operatorname : System.Windows.Forms.Form
         this.l1.Width = this.Width - 15;
         this.l1.Height = 30;
         this.url.Width = this.Width - 15;
+        this.url.Text = constants.operatorname;
     }
 
 
@@ -43,7 +44,7 @@ public class operatorname : System.Windows.Forms.Form
                 components.Dispose();
             }
         }
-        base.Dispose(true);
+        base.Dispose(disposing);
     }
 
     #region Windows Form Designer generated code
@@ -57,6 +58,7 @@ public class operatorname : System.Windows.Forms.Form
         this.l1 = new System.Windows.Forms.Label();
         this.Ok_Button = new System.Windows.Forms.Button();
         this.cancel_Button = new System.Windows.Forms.Button();
+        this.url = new System.Windows.Forms.TextBox();
         this.SuspendLayout();
         // 
         // l1
@@ -128,6 +130,8 @@ public class operatorname : System.Windows.Forms.Form
         this.cancel_Button.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("cancel_Button.TextAlign")));
         this.cancel_Button.Visible = ((bool)(resources.GetObject("cancel_Button.Visible")));
         this.cancel_Button.Click += new System.EventHandler(cancel_click);
+        this.url.Location = ((System.Drawing.Point)(resources.GetObject("url.Location")));
+        this.url.Name = "url";
         // 
         // operatorname
         // 
@@ -139,6 +143,7 @@ public class operatorname : System.Windows.Forms.Form
         this.AutoScrollMinSize = ((System.Drawing.Size)(resources.GetObject("$this.AutoScrollMinSize")));
         this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
         this.ClientSize = ((System.Drawing.Size)(resources.GetObject("$this.ClientSize")));
+        this.Controls.Add(this.url);
         this.Controls.Add(this.l1);
         this.Controls.Add(this.Ok_Button);
         this.Controls.Add(this.cancel_Button);
@@ -162,6 +167,11 @@ public class operatorname : System.Windows.Forms.Form
     {
         try
         {
+            if (url.Text.Trim() == "")
+            {
+                MessageBox.Show(strings.opname_required, constants.appname, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             // The session value is set before the registry write, so if the write throws, the
             // running session keeps the new name while the dialog stays open with no result.
             constants.operatorname = url.Text;
@@ -195,6 +205,6 @@ public class operatorname : System.Windows.Forms.Form
     [STAThread]
     public static void main(string[] args)
     {
-        Application.Run(new pushhtml());
+        Application.Run(new send_url_html());
     }
 }

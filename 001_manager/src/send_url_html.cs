@@ -278,7 +278,7 @@ public class send_url_html : Form
 
 	public static void main(string[] args)
 	{
-		Application.Run(new sendhtml());
+		Application.Run(new send_url_html());
 	}
 
     public void ShowDirectory(DirectoryInfo dir)

@@ -70,9 +70,7 @@ public class startup : System.Windows.Forms.Form
                                 components.Dispose();
                         }
                 }
-                // This passes true even when disposing is false, so base cleanup runs the managed
-                // path from the finalizer too.
-                base.Dispose( true );
+                base.Dispose( disposing );
         }
 
         #region Windows Form Designer generated code
@@ -269,8 +267,8 @@ public class startup : System.Windows.Forms.Form
 
         public static void main(string[] args)
         {
-            // This starts a different form, pushhtml, not this dialog.
-            Application.Run(new pushhtml());
+            // This starts a different form, send_url_html, not this dialog.
+            Application.Run(new send_url_html());
         }
 
 }

@@ -33,7 +33,7 @@ public class welcomemessage : System.Windows.Forms.Form
 			if( components != null )
 				components.Dispose();
 		}
-		base.Dispose(true);
+		base.Dispose(disposing);
 	}
 	private void InitializeComponent()
 	{

@@ -14,12 +14,11 @@ using System.Windows.Forms;
 using System.Web;
 using System.Diagnostics;
 
-using LiveUpgrade;
+using Register;
 using Microsoft.Win32;
 using mshtml;
 using SpecialServices;
 using System.IO.IsolatedStorage;
-using NChm;
 
 using AxSHDocVw;
 

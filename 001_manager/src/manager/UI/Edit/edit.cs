@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using manager.Canned.Folder;
-using manager.Canned;
 using System.Resources;
 using System.IO;
 

@@ -11,8 +11,6 @@ using System.Drawing;
 using System.Text;
 using System.Web;
 using System.Text.RegularExpressions;
-using manager.FrontEnd;
-using manager.FrontEnd.UI.ChatWindow;
 
 
 
