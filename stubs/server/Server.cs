@@ -167,7 +167,7 @@ static class Server
 				else if (cmd == "/sendnextchat") { Until(r, "/endofmessage"); lock (L) NextChat(me); }
 				else if (cmd == "<opmessage>") { List<string> f = Until(r, "</opmessage>"); lock (L) OpMessage(me, f); }
 				else if (cmd == "/transferchat") { Read(r); string sessid = Read(r).Trim(), opid = Read(r).Trim(); lock (L) Transfer(me, sessid, opid); }
-				else if (cmd == "/acceptchat" || cmd == "/rejectchat") { List<string> f = Until(r, "/endofmessage"); lock (L) Answer(me, At(f, 0), cmd == "/acceptchat"); }
+				else if (cmd == "/acceptchat" || cmd == "/rejectchat") { List<string> f = Until(r, "/endofmessage"); lock (L) Answer(me, At(f, 0), string.Join("\n", f.Skip(1)), cmd == "/acceptchat"); }
 			}
 		}
 		catch (Exception) { }
@@ -186,7 +186,6 @@ static class Server
 		sessions[a.id] = me;
 		me.Send("/loginok", a.id, a.name, "/endofmessage");
 		OperatorOnline(me);
-		foreach (Visitor v in visitors) if (v.site == a.site && !v.gone) me.Send(Contact(v));
 		if (QueueSize(a.site) > 0) me.Send("/queuemanager", QueueSize(a.site).ToString());
 	}
 
@@ -219,11 +218,12 @@ static class Server
 		if (v != null) Hand(v, me, Lines(v.first));
 	}
 
-	static void Answer(Session me, string sessid, bool accept)
+	static void Answer(Session me, string sessid, string text, bool accept)
 	{
 		Visitor v = queue.FirstOrDefault(x => x.sessid == sessid && x.site == me.acc.site && (x.reqop == null || x.reqop == me.acc.id));
 		if (v == null) return; // taken by another operator, or gone
 		if (accept) { Hand(v, me, Lines(v.first)); return; }
+		if (text.Trim().Length > 0) v.events.Add("message " + Esc(text));
 		v.events.Add("rejected");
 		queue.Remove(v);
 		QueueChanged(v.site);
