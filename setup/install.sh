@@ -23,8 +23,8 @@ key="Software\\$(setting author)\\$(setting appname)\\"
 
 # basedir: icons, smilies, sounds, Canned Manager, hotkeyDB (items already there are kept)
 cp -rn "$root/setup/basedir/." "$basedir/"
-if [ -f "$basedir/hotkeyDB/hotkeyDB.sql" ]; then
-	sqlite3 "$basedir/hotkeyDB/hotKeyDB.mdb" < "$basedir/hotkeyDB/hotkeyDB.sql"
+if [ -f "$root/setup/basedir/hotkeyDB/hotkeyDB.sql" ]; then
+	sqlite3 "$basedir/hotkeyDB/hotKeyDB.mdb" < "$root/setup/basedir/hotkeyDB/hotkeyDB.sql"
 fi
 if [ -n "$mainform" ]; then
 	mkdir -p "$mainform"

@@ -71,30 +71,44 @@ public class SigninTests
 	// Runs act on its own thread, waits for the message box it brings up, closes it and returns its text.
 	static string Box(Action act)
 	{
+		Boxes();
 		Thread t = new Thread(delegate () { act(); });
 		t.IsBackground = true;
 		t.Start();
 		for (int i = 0; i < 200; i++)
 		{
-			Form[] open = new Form[Application.OpenForms.Count];
-			((System.Collections.ICollection) Application.OpenForms).CopyTo(open, 0);
-			foreach (Form f in open)
+			string text = Boxes();
+			if (text != null)
 			{
-				if (f.GetType().Name == "MessageBoxForm")
-				{
-					string text = (string) f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-					f.Invoke(new MethodInvoker(f.Close));
-					t.Join(10000);
-					return text;
-				}
+				t.Join(10000);
+				return text;
 			}
 			Thread.Sleep(50);
 		}
 		return null;
 	}
 
+	// Closes the open message boxes; answers the text of the last one, or null.
+	static string Boxes()
+	{
+		string text = null;
+		Form[] open = new Form[Application.OpenForms.Count];
+		((System.Collections.ICollection) Application.OpenForms).CopyTo(open, 0);
+		foreach (Form f in open)
+		{
+			if (f.GetType().Name == "MessageBoxForm")
+			{
+				text = (string) f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+				f.Invoke(new MethodInvoker(f.Close));
+			}
+		}
+		return text;
+	}
+
+	// Signs in with the dialog, online (the last status is set to online first).
 	static void SignIn(string siteid, string password, bool save)
 	{
+		constants.laststatus = 0;
 		OnUI(delegate
 		{
 			form.login.SiteID.Text = siteid;
@@ -102,6 +116,8 @@ public class SigninTests
 			form.login.savepassword.Checked = save;
 			form.login.ok_click(null, EventArgs.Empty);
 		});
+		// The status sent after sign-in is on its way on its own thread.
+		Thread.Sleep(1000);
 	}
 
 	// File > Logout (its "signed out" message is closed), which leaves the console offline.
@@ -112,6 +128,13 @@ public class SigninTests
 		MethodInfo m = typeof(Form1).GetMethod("logout_menu_click", BindingFlags.NonPublic | BindingFlags.Instance);
 		Assert.Equal(S("logout_success"), Box(delegate { OnUI(delegate { m.Invoke(form, new object[] {null, EventArgs.Empty}); }); }));
 		Until(delegate { return constants.loggedout && !Get(web + "getoperators.php?siteid=1001&password=second").Contains("op1\tAlice\t0"); }, "signed out");
+		TornDown();
+	}
+
+	// logout_common may still be running on the connection's thread; its last step drops operator_thread.
+	static void TornDown()
+	{
+		Until(delegate { return Field("operator_thread") == null; }, "sign-out finished");
 	}
 
 	// Alice as the server lists her to Bob: 0 online, 1 back, 2 away, 3 offline.
@@ -170,6 +193,7 @@ public class SigninTests
 		k.SetValue("password", "secret");
 		k.SetValue("savepassword", "yes");
 		constants.doconnect = true;
+		constants.laststatus = 0;
 		// A fresh dialog, as at start-up: its timer starts checknet, which calls timer_up.
 		OnUI(delegate { form.login = new Login_Box(form); });
 		Until(delegate { return AliceStatus() == "0" && !constants.loggedout; }, "signed in without the dialog");
@@ -204,6 +228,7 @@ public class SigninTests
 		Assert.Equal(S("duplicatelogin"), Box(delegate { Get("http://localhost/admin/duplicate?opid=op1"); }));
 		Until(delegate { return constants.loggedout; }, "signed out");
 		Assert.False(constants.doconnect);
+		TornDown();
 	}
 
 	[Fact]

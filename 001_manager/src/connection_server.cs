@@ -46,7 +46,9 @@ public class connection_server
 	}
 	public virtual void  maintain()
 	{
-		while (constants.ping == true)
+		// Only while this is the signed-in connection: after a sign-out and a new sign-in, an old
+		// thread would ping its closed stream and sign the new session out.
+		while (constants.ping == true && socket == constants.mainsock)
 		{
 			try
 			{

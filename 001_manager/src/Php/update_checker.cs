@@ -28,7 +28,7 @@ namespace Php
 		{
 			try
 			{
-				string file = constants.basedir + "\\" + constants.setupfilename;
+				string file = System.IO.Path.Combine(constants.basedir, constants.setupfilename);
 				new WebClient().DownloadFile(constants.downloadurl, file);
 				MessageBox.Show("Version " + version + " of " + constants.appname + " has been downloaded to " + file + ".\nClose " + constants.appname + " and run it to update.", constants.appname, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}

@@ -261,7 +261,7 @@ namespace manager.search
 			{		
 				// This replaces the whole chat box text rather than appending to it.
 				this.txtchat.Text = this.lblcontent.Text;
-				this.Hide();
+				this.Close();
 				// The parent is hidden only when its caption is exactly "CannedMngr"; other
 				// callers stay visible.
 				if(parent.Text=="CannedMngr")

@@ -162,7 +162,7 @@ namespace manager.UI.Edit
 
         private void btnok_Click(object sender, System.EventArgs e)
         {
-            Hide();
+            Close();
             // A blank name leaves both the tree node and the folder on disk untouched.
             if (txtfolder.Text == "")
             {

@@ -387,7 +387,7 @@ namespace manager.UI.Edit
 						objdal.update(objconst, myconn);
                 
 						//hide the curent form
-						this.Hide();
+						this.Close();
 						parent.Show();
 						
 					}
@@ -510,7 +510,7 @@ namespace manager.UI.Edit
 					}
 					else
 					{
-						this.Hide();
+						this.Close();
 						dbpath = movefile();
 						
 						//move the control to the main form
@@ -541,7 +541,7 @@ namespace manager.UI.Edit
 						}
 						else
 						{
-							this.Hide();
+							this.Close();
 							dbpath = movefile();
 							//move the control to the main form
 							this.parent.Show();
@@ -588,7 +588,7 @@ namespace manager.UI.Edit
 			}
 			else//the values are properly filled
 			{
-				this.Hide();
+				this.Close();
 				path = movefile();
 				//move the control to the main form
 				this.parent.Show();

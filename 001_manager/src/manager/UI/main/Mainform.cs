@@ -208,7 +208,7 @@ namespace manager.UI.main
 		{
 			Mainform mf= new Mainform();
 			// The manager gets this window's rich text area, so it acts on that control directly.
-			new CannedMngr(this.mrchtxt,"F:",new Form1()).Show();
+			new CannedMngr(this.mrchtxt,System.IO.Path.GetFullPath("F:"),new Form1()).Show();
 		}
 
 		private void txtchatbo_TextChanged(object sender, System.EventArgs e)
