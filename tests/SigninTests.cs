@@ -214,7 +214,7 @@ public class SigninTests
 
 		Get("http://localhost/admin/away?opid=op1");
 		Until(delegate { return AliceStatus() == "2"; }, "away on the server");
-		Assert.Equal(2, ((ComboBox) Field("comboBox1")).SelectedIndex);
+		Until(delegate { return ((ComboBox) Field("comboBox1")).SelectedIndex == 2; }, "combo on away");
 		Until(delegate { return ((MenuItem) Field("statusmenu")).Text == S("status_away"); }, "tray menu text");
 		SignOut();
 	}

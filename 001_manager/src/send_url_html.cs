@@ -36,7 +36,7 @@ public class send_url_html : Form
 				components.Dispose();
 			}
 		}
-		base.Dispose( true );
+		base.Dispose( disposing );
 	}
 	public void sendlink()
 	{
