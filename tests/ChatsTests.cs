@@ -69,7 +69,7 @@ public class ChatsTests
 	}
 
 	// Answers the message box with this title as the operator does, by its button.
-	static void Answer(string title, string button)
+	internal static void Answer(string title, string button)
 	{
 		title = title ?? "";
 		Assert.True(Waits(() => Application.OpenForms.Cast<Form>().ToArray().Any(f => f.Text == title)), "no box " + title);
@@ -90,7 +90,7 @@ public class ChatsTests
 	[Fact]
 	public void Invite_and_instachat_reach_the_visitor_and_a_failure_is_reported()
 	{
-		visitor v = Arrive("10.1.0.1");
+		visitor v = Arrive("127.0.1.1");
 		new invite("popup", "", "", v);
 		Assert.Contains("invite popup Bob", Web("visitor/read?sessid=" + v.sessid));
 		new invite("chat", "", "", v);

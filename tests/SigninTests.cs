@@ -13,7 +13,7 @@ using Xunit;
 // against the stand-in server (site 1001: Alice op1 "secret", Bob op2 "second"), with the main
 // window running on its own UI thread. ProxyTcpClient is also tried through small in-test proxies.
 [Collection("setup")]
-public class SigninTests
+public partial class SigninTests
 {
 	static Form1 form;
 	static string web = "http://www.localhost/includes/";

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// The console's main jobs on the visitor side, on the signed-in main window of SigninTests: a visitor
+// browsing, a chat both ways, the queue, a transfer and operator messages (Bob on a raw connection).
+public partial class SigninTests
+{
+	static string Visitor(string path)
+	{
+		return Get("http://localhost/visitor/" + path);
+	}
+
+	static ListViewItem Row(string sessid)
+	{
+		foreach (ListViewItem i in form.visitors.Items)
+			if ((string) i.Tag == sessid)
+				return i;
+		return null;
+	}
+
+	static void Click(string handler)
+	{
+		MethodInfo m = typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+		form.BeginInvoke(new MethodInvoker(delegate { m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] {null, EventArgs.Empty}); }));
+	}
+
+	[Fact]
+	public void A_visitor_browsing_is_listed_with_its_session_and_history()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		Visitor("arrive?site=1001&sessid=b1&ip=127.0.2.1&page=/index.html&browser=Firefox&refer=/search&history=/old.html|09:00&extra=name%3DJo");
+		Visitor("arrive?site=1001&sessid=b1&page=/prices.html");
+		Until(delegate { return Row("b1") != null && Row("b1").SubItems[3].Text == "2"; }, "listed, two pages");
+		ListViewItem row = Row("b1");
+		Assert.Equal(new[] {"127.0.2.1", "/prices.html", "2", S("newpage"), "/search", "Firefox"},
+			new[] {row.Text, row.SubItems[1].Text, row.SubItems[3].Text, row.SubItems[4].Text, row.SubItems[5].Text, row.SubItems[6].Text});
+		DateTime.Parse(row.SubItems[2].Text);
+		OnUI(delegate { row.Selected = true; });
+		ListView session = (ListView) Field("session"), history = (ListView) Field("history_list");
+		Until(delegate { return session.Items.Count == 7; }, "session tab filled");
+		Assert.Equal("Jo", session.Items[6].SubItems[1].Text);
+		Assert.Equal("/old.html", history.Items[0].Text);
+		SignOut();
+	}
+
+	[Fact]
+	public void A_chat_request_is_taken_and_the_chat_goes_both_ways_until_the_visitor_leaves()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		Visitor("arrive?site=1001&sessid=c1&ip=127.0.2.2&page=/help.html");
+		Until(delegate { return Row("c1") != null; }, "listed");
+		Visitor("chat?sessid=c1&name=Ann&message=Need%20help");
+		ChatsTests.Answer("Accept Call?", "Yes");
+		Until(delegate { return Visitor("read?sessid=c1").Contains(constants.welcomemessage); }, "welcome sent");
+		Until(delegate { return constants.selecteduserchatting && constants.selecteduser != null && constants.selecteduser.sessid == "c1"; }, "chat opened");
+		Until(delegate { return constants.selecteduser.conversation.Contains("Need help"); }, "transcript");
+		Assert.True(constants.is_chatting(Row("c1").SubItems[4].Text));
+		Until(delegate { return Array.Exists(Forms(), f => f is CustomUIControls.TaskbarNotifier); }, "popup");
+
+		int before = Visitor("read?sessid=c1").Split('\n').Length;
+		OnUI(delegate { form.message.Text = ""; });
+		Click("send_button_Click");
+		OnUI(delegate { form.message.Text = "Here it is"; });
+		Click("send_button_Click");
+		Until(delegate { return Visitor("read?sessid=c1").Contains("Alice : Here it is"); }, "reply reached the visitor");
+		Assert.Equal(before + 1, Visitor("read?sessid=c1").Split('\n').Length);
+
+		Visitor("type?sessid=c1&typing=1");
+		Until(delegate { return form.partytyping.Text == "127.0.2.2" + S("partytyping"); }, "typing shown");
+		Visitor("leave?sessid=c1");
+		Until(delegate { return Row("c1").SubItems[4].Text == S("afterchat"); }, "after chat");
+		SignOut();
+	}
+
+	// Answers Yes to the confirmation the console asks.
+	static void Yes()
+	{
+		Until(delegate { return Array.Exists(Forms(), f => f.GetType().Name == "MessageBoxForm"); }, "asked to confirm");
+		Form box = Array.Find(Forms(), f => f.GetType().Name == "MessageBoxForm");
+		box.Invoke(new MethodInvoker(delegate { foreach (Control c in box.Controls) if (c.Text == "Yes") ((Button) c).PerformClick(); }));
+	}
+
+	static Form[] Forms()
+	{
+		Form[] open = new Form[Application.OpenForms.Count];
+		((System.Collections.ICollection) Application.OpenForms).CopyTo(open, 0);
+		return open;
+	}
+
+	[Fact]
+	public void Queued_chats_are_taken_finished_and_transferred_and_operators_message_each_other()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		OnUI(delegate { ((ComboBox) Field("comboBox1")).SelectedIndex = 2; });
+		Until(delegate { return AliceStatus() == "2"; }, "Alice away: no call to answer");
+		TcpClient bob = new TcpClient("localhost", constants.plainserverport);
+		StreamWriter w = new StreamWriter(bob.GetStream());
+		List<string> saw = new List<string>();
+		StreamReader r = new StreamReader(bob.GetStream());
+		Thread t = new Thread(delegate () { try { for (string l; (l = r.ReadLine()) != null; ) lock (saw) saw.Add(l); } catch (Exception) {} });
+		t.IsBackground = true;
+		t.Start();
+		w.Write("/login\n1001\nsecond\n0\n/endofmessage\n");
+		w.Flush();
+		Func<string, bool> bobsaw = delegate (string s) { lock (saw) return saw.Contains(s); };
+		Until(delegate { return bobsaw("/loginok"); }, "Bob signed in");
+
+		Visitor("arrive?site=1001&sessid=q1&ip=127.0.2.3&page=/");
+		Visitor("chat?sessid=q1&name=Cy&message=Queued%20hello");
+		Until(delegate { return form.getnextchat.Text == S("getnextchat") + S("queued_start") + "1" + S("queued_end"); }, "queue size on the button");
+		Click("getnextchat_Click");
+		Until(delegate { return Row("q1") != null && Row("q1").SubItems[4].Text == S("chat1"); }, "next chat taken");
+
+		OnUI(delegate { form.visitors.SelectedItems.Clear(); Row("q1").Selected = true; });
+		Click("finish");
+		Yes();
+		Until(delegate { return Visitor("read?sessid=q1").Contains("finish"); }, "finished for the visitor");
+
+		Visitor("arrive?site=1001&sessid=q2&ip=127.0.2.4&page=/");
+		Visitor("chat?sessid=q2&name=Di&message=Second%20hello");
+		Until(delegate { return form.getnextchat.Text.Contains("1"); }, "queued again");
+		Click("getnextchat_Click");
+		Until(delegate { return Row("q2") != null && Row("q2").SubItems[4].Text == S("chat1"); }, "second chat taken");
+		OnUI(delegate { form.visitors.SelectedItems.Clear(); Row("q2").Selected = true; });
+		Until(delegate { return constants.selecteduser != null && constants.selecteduser.sessid == "q2"; }, "selected");
+		form.BeginInvoke(new MethodInvoker(delegate { form.transfer_click(new MenuItem("Bob-op2"), EventArgs.Empty); }));
+		Yes();
+		Until(delegate { return bobsaw("Chat transferred by Alice: ") && bobsaw("Second hello"); }, "chat moved to Bob");
+
+		w.Write("<opmessage>\nop1\nHello Alice\n</opmessage>\n");
+		w.Flush();
+		Until(delegate { return form.opconverse.Controls[0].Text.Contains("Hello Alice"); }, "operator message shown");
+		form.chserver.sendmessagetoselectedoperator("op2", "Hello Bob");
+		Until(delegate { return bobsaw("Hello Bob"); }, "operator message sent");
+		bob.Close();
+		SignOut();
+	}
+}
