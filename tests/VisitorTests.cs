@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -50,17 +51,57 @@ public partial class SigninTests
 		SignOut();
 	}
 
+	// A visitor arrives, asks to chat with "Need help" and the console accepts.
+	static void Chat(string sessid, string ip)
+	{
+		Visitor("arrive?site=1001&sessid=" + sessid + "&ip=" + ip + "&page=/help.html");
+		Until(delegate { return Row(sessid) != null; }, "listed");
+		Visitor("chat?sessid=" + sessid + "&name=Ann&message=Need%20help");
+		ChatsTests.Answer("Accept Call?", "Yes");
+		Until(delegate { return Visitor("read?sessid=" + sessid).Contains(constants.welcomemessage); }, "welcome sent");
+		Until(delegate { return constants.selecteduserchatting && constants.selecteduser != null && constants.selecteduser.sessid == sessid; }, "chat opened");
+	}
+
+	// Clicks folder > item of the chat box's Insert drop-down (the send_url button's menu).
+	static void Insert(string folder, string item)
+	{
+		foreach (MenuItem f in ((ContextMenu) Field("additional")).MenuItems)
+			if (f.Text == folder)
+				foreach (MenuItem i in f.MenuItems)
+					if (i.Text == item)
+						OnUI(i.PerformClick);
+	}
+
+	static string Canned(string file)
+	{
+		return File.ReadAllText(Path.Combine(constants.basedir, "Canned Manager", file)).Trim();
+	}
+
+	[Fact]
+	public void Canned_items_from_the_insert_menu_are_inserted_sent_or_pushed_by_their_folder()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		Chat("i1", "127.0.2.5");
+		OnUI(delegate { form.message.Text = ""; });
+		Insert("Frequently Used Responses", "Greeting");
+		Until(delegate { return form.message.Text.Trim() == Canned("Frequently Used Responses/Greeting.txt"); }, "greeting in the chat box");
+		Insert("HTML", "Thanks");
+		Until(delegate { return form.message.Text.EndsWith(Canned("HTML/Thanks.txt")); }, "HTML in the chat box");
+		Insert("Images", "Logo");
+		Until(delegate { return Visitor("read?sessid=i1").Contains("Alice : <img src=\"" + Canned("Images/Logo.txt") + "\">"); }, "image sent");
+		Insert("WebPages", "Tell a friend");
+		Until(delegate { return Visitor("read?sessid=i1").Contains("push " + Canned("WebPages/Tell a friend.txt")); }, "page pushed");
+		Assert.Equal(1, Visitor("read?sessid=i1").Split('\n').Count(l => l.StartsWith("push")));
+		SignOut();
+	}
+
 	[Fact]
 	public void A_chat_request_is_taken_and_the_chat_goes_both_ways_until_the_visitor_leaves()
 	{
 		SignOut();
 		SignIn("1001", "secret", false);
-		Visitor("arrive?site=1001&sessid=c1&ip=127.0.2.2&page=/help.html");
-		Until(delegate { return Row("c1") != null; }, "listed");
-		Visitor("chat?sessid=c1&name=Ann&message=Need%20help");
-		ChatsTests.Answer("Accept Call?", "Yes");
-		Until(delegate { return Visitor("read?sessid=c1").Contains(constants.welcomemessage); }, "welcome sent");
-		Until(delegate { return constants.selecteduserchatting && constants.selecteduser != null && constants.selecteduser.sessid == "c1"; }, "chat opened");
+		Chat("c1", "127.0.2.2");
 		Until(delegate { return constants.selecteduser.conversation.Contains("Need help"); }, "transcript");
 		Assert.True(constants.is_chatting(Row("c1").SubItems[4].Text));
 		Until(delegate { return Array.Exists(Forms(), f => f is CustomUIControls.TaskbarNotifier); }, "popup");

@@ -453,13 +453,15 @@ public partial class Form1 : System.Windows.Forms.Form
 				// The kind of canned item follows from its folder under basedir\Canned Manager.
 				// HTML and Frequently Used Responses text goes into the focused box; Images
 				// content is sent wrapped in the image tags; anything else is pushed as a page
-				// address.
-				if(TagMenuItem1.Tag.StartsWith(constants.basedir + "\\Canned Manager\\HTML") == true || TagMenuItem1.Tag.StartsWith(constants.basedir + "\\Canned Manager\\Frequently Used Responses") == true)
+				// address. Tags are written with "\\" or, from FileInfo.FullName, with the system's
+				// separator: both sides are compared with "/".
+				string tag = TagMenuItem1.Tag.Replace('\\', '/'), canned = (constants.basedir + "\\Canned Manager\\").Replace('\\', '/');
+				if(tag.StartsWith(canned + "HTML") == true || tag.StartsWith(canned + "Frequently Used Responses") == true)
 				{
 				richtb.AppendText(S);
 				SR.Close();
 				}
-				else if(TagMenuItem1.Tag.StartsWith(constants.basedir + "\\Canned Manager\\Images") == true)
+				else if(tag.StartsWith(canned + "Images") == true)
 				{
 					// When the operator box has focus, the item goes to the peer selected in
 					// oplist; otherwise it goes to the selected visitor, who must be in a chat.
