@@ -96,6 +96,40 @@ public partial class SigninTests
 		SignOut();
 	}
 
+	// Clicks the main part of the chat box's Insert button (toolBar2's send_url), types url in the
+	// send-URL dialog it opens and presses OK (button2) or Cancel.
+	static void SendUrl(string url, bool ok)
+	{
+		ToolBar bar = (ToolBar) Field("toolBar2");
+		MethodInfo click = typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+		form.BeginInvoke(new MethodInvoker(delegate { click.Invoke(bar, new object[] {new ToolBarButtonClickEventArgs((ToolBarButton) Field("send_url"))}); }));
+		Until(delegate { return Array.Exists(Forms(), f => f is send_url_html && f.Visible); }, "send-URL dialog open");
+		send_url_html d = (send_url_html) Array.Find(Forms(), f => f is send_url_html);
+		d.Invoke(new MethodInvoker(delegate
+		{
+			d.edit1.Text = url;
+			if (ok)
+				d.button2.PerformClick();
+			else
+				d.DialogResult = DialogResult.Cancel;
+		}));
+		Until(delegate { return !Array.Exists(Forms(), f => f is send_url_html && f.Visible); }, "send-URL dialog closed");
+	}
+
+	[Fact]
+	public void The_insert_button_sends_a_link_from_its_dialog_and_cancel_sends_nothing()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		Chat("u1", "127.0.2.6");
+		SendUrl("http://www.localhost/cancelled.html", false);
+		SendUrl("http://www.localhost/prices.html", true);
+		Until(delegate { return Visitor("read?sessid=u1").Contains("Alice : <a href=\"http://www.localhost/prices.html\""); }, "link sent");
+		Until(delegate { return constants.selecteduser.conversation.Contains("prices.html"); }, "link in the chat pane");
+		Assert.DoesNotContain("cancelled", Visitor("read?sessid=u1"));
+		SignOut();
+	}
+
 	[Fact]
 	public void A_chat_request_is_taken_and_the_chat_goes_both_ways_until_the_visitor_leaves()
 	{

@@ -263,6 +263,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		this.toolBar2.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
 		this.toolBar2.TextAlign = System.Windows.Forms.ToolBarTextAlign.Right;
 		this.toolBar2.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {this.pushhtmltool, this.toolBarButton13, this.send_url});
+		this.toolBar2.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar2_buttonClick);
 		this.message = new System.Windows.Forms.RichTextBox();
 		this.message.TextChanged += new System.EventHandler(this.message_TextChanged_2);
 		this.message.MouseDown += new System.Windows.Forms.MouseEventHandler(this.message_MouseDown_2);
@@ -441,6 +442,17 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 		b.Tag = tag;
 		return b;
+	}
+
+	/// <summary>
+	/// The main part of toolBar2's Insert button opens the send-URL dialog; its arrow shows additional.
+	/// </summary>
+	private void toolBar2_buttonClick(object source, System.Windows.Forms.ToolBarButtonClickEventArgs e)
+	{
+		if (e.Button == this.send_url)
+		{
+			this.send_url_html();
+		}
 	}
 
 	private System.Windows.Forms.Button button(string text, System.EventHandler click)
