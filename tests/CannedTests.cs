@@ -151,4 +151,46 @@ public class CannedTests : IDisposable
 			Assert.Equal("Category already exists", f.check());
 		}
 	}
+
+	// Opens Edit on the item of that name, with the name and content typed in.
+	manager.UI.Edit.editfile Edit(manager.CannedMngr cm, string item, string name, string content)
+	{
+		TreeView tv = Find<TreeView>(cm, "CMngr");
+		foreach (TreeNode n in tv.Nodes[0].Nodes)
+			foreach (TreeNode i in n.Nodes)
+				if (i.Text == item)
+					tv.SelectedNode = i;
+		manager.UI.Edit.editfile f = new manager.UI.Edit.editfile(cm, dir);
+		f.Show();
+		Find<TextBox>(f, "txtfilename").Text = name;
+		Find<TextBox>(f, "txtcontent").Text = content;
+		return f;
+	}
+
+	[Fact]
+	public void Edit_writes_the_new_text_keeps_or_renames_the_file_and_a_refused_edit_changes_nothing()
+	{
+		string fur = dir + "/Canned Manager/Frequently Used Responses/";
+		using (manager.CannedMngr cm = Manager("Frequently Used Responses"))
+		{
+			using (manager.UI.Edit.editfile f = Edit(cm, "Greeting", "Greeting", "Good day!"))
+				Assert.Equal(0, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.Equal("Good day!", File.ReadAllText(fur + "Greeting.txt"));
+			DataTable found = ((DataSet)Db("showgrd", "greeting")).Tables["data"];
+			Assert.Equal("Canned Manager\\Frequently Used Responses\\Greeting.txt", found.Rows[0]["Path"]);
+			using (manager.UI.Edit.editfile f = Edit(cm, "Greeting", "Welcome", "Welcome!"))
+				Assert.Equal(0, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.False(File.Exists(fur + "Greeting.txt"));
+			Assert.Equal("Welcome!", File.ReadAllText(fur + "Welcome.txt"));
+			Assert.Equal("Canned Manager\\Frequently Used Responses\\Welcome.txt", ((DataSet)Db("showgrd", "hello")).Tables["data"].Rows[0]["Path"]);
+		}
+		using (manager.CannedMngr cm = Manager("WebPages"))
+		using (manager.UI.Edit.editfile f = Edit(cm, "Tell a friend", "Tell a friend", "not a url"))
+		{
+			Assert.Equal(1, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.True(f.Visible);
+			Assert.Equal("http://www.localhost/back/tell_a_friend.html", File.ReadAllText(dir + "/Canned Manager/WebPages/Tell a friend.txt"));
+			Assert.Equal("Canned Manager\\WebPages\\Tell a friend.txt", ((DataSet)Db("showgrd", "friend")).Tables["data"].Rows[0]["Path"]);
+		}
+	}
 }

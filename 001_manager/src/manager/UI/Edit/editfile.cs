@@ -382,6 +382,11 @@ namespace manager.UI.Edit
 						// file is renamed even if the database update then fails.
 						objconst.Path = validate();
 						objconst.MsgID = id;
+						// A refused edit (null path) leaves the record as it is.
+						if(objconst.Path == null)
+						{
+							return;
+						}
 
 						//call DAL
 						objdal.update(objconst, myconn);
@@ -557,7 +562,7 @@ namespace manager.UI.Edit
 				tp = tp.Parent;
 			}
 			// On a failed check dbpath is not set here, so it keeps its value from an earlier
-			// call, or null, and btnok_Click still saves the record with that path.
+			// call, or null, and btnok_Click then leaves the record as it is.
 			return dbpath;
 			
 				
@@ -645,14 +650,9 @@ namespace manager.UI.Edit
 				byte[] content = new UTF8Encoding().GetBytes(txtcontent.Text);
 				string ofile = esource + "\\" + parent.CMngr.SelectedNode.FullPath + ".txt" ;//old file path
 				string nfile = esource + "\\" + parent.CMngr.SelectedNode.Parent.FullPath + "\\" + txtfilename.Text + ".txt";//new file path
-			    // If the item name is unchanged, the old and new paths are equal and null is
-			    // returned before the content is written, so edited content for an unrenamed item
-			    // is not saved to its file and the record's path becomes null.
-			    if(ofile.CompareTo(nfile)==0)
-				{
-					return null;
-				}
-				else if(File.Exists(nfile))
+			    // If the item name is unchanged, the old and new paths are equal: the content is
+			    // written to the same file, which keeps its path.
+			    if(ofile.CompareTo(nfile)!=0 && File.Exists(nfile))
 				{
 					System.Windows.Forms.MessageBox.Show("Item already exists");
 					return null;
@@ -672,7 +672,10 @@ namespace manager.UI.Edit
 				// The database keeps the path relative to esource, for example
 				// WebPages\Search.txt, while the file on disk sits under esource.
 				string nfile2 = tn.FullPath + ".txt";
-				myinfo.MoveTo(ofile1);
+				if(ofile1.CompareTo(ofile)!=0)
+				{
+					myinfo.MoveTo(ofile1);
+				}
 				return nfile2;//returns new file path
 			
 			
