@@ -49,7 +49,7 @@ fi
 s="$basedir/sounds"
 export REG_KEY="$key" REG_VALUES="$(printf '%s\n' \
 	basedir "$basedir" modechangetime 5 purgetime 10 invitetime 2 \
-	operatorname Operator \
+	operatorname "" \
 	rejectmessage "Sorry, no operator can take your chat now. Please try again later." \
 	welcomemessage "Hello, how may I help you?" \
 	chatterminated "$s/chatterminated.wav" newmessage "$s/newmessage.wav" newvisitor "$s/newvisitor.wav" \

@@ -131,6 +131,28 @@ public partial class SigninTests
 	}
 
 	[Fact]
+	public void Visitors_read_the_account_name_until_the_operator_sets_a_name_of_their_own()
+	{
+		SignOut();
+		SignIn("1001", "secret", false);
+		Chat("n1", "127.0.2.7");
+		Assert.Contains("message  Alice : " + constants.welcomemessage, Visitor("read?sessid=n1"));
+		try
+		{
+			OnUI(delegate { operatorname d = new operatorname(); d.Show(); d.url.Text = "Alice Smith"; d.Ok_Button.PerformClick(); d.Close(); });
+			OnUI(delegate { form.message.Text = "Named"; });
+			Click("send_button_Click");
+			Until(delegate { return Visitor("read?sessid=n1").Contains("message  Alice Smith : Named"); }, "the name set reached the visitor");
+		}
+		finally
+		{
+			constants.operatorname = "";
+			Microsoft.Win32.Registry.CurrentUser.CreateSubKey(constants.basekey).SetValue("operatorname", "");
+		}
+		SignOut();
+	}
+
+	[Fact]
 	public void A_chat_request_is_taken_and_the_chat_goes_both_ways_until_the_visitor_leaves()
 	{
 		SignOut();

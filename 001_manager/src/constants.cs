@@ -28,7 +28,10 @@ public class constants
     public static bool runin98 = false;
     public static string siteid;
     public static string password;
-    public static string opname;
+    // The name chat lines carry: the operator's own name (Tools > Customize > Operator name) when
+    // set, else the account's name that sign-in stores.
+    public static string opname { get { return operatorname == null || operatorname.Trim() == "" ? accountname : operatorname; } set { accountname = value; } }
+    static string accountname;
     public static string ip;
     public static string connectstatus = "You are Presently Offline";
     public static Microsoft.Win32.RegistryKey mykey;
