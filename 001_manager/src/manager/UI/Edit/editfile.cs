@@ -652,7 +652,8 @@ namespace manager.UI.Edit
 				string nfile = esource + "\\" + parent.CMngr.SelectedNode.Parent.FullPath + "\\" + txtfilename.Text + ".txt";//new file path
 			    // If the item name is unchanged, the old and new paths are equal: the content is
 			    // written to the same file, which keeps its path.
-			    if(ofile.CompareTo(nfile)!=0 && File.Exists(nfile))
+			    bool renamed = ofile.CompareTo(nfile)!=0;
+			    if(renamed && File.Exists(nfile))
 				{
 					System.Windows.Forms.MessageBox.Show("Item already exists");
 					return null;
@@ -672,7 +673,7 @@ namespace manager.UI.Edit
 				// The database keeps the path relative to esource, for example
 				// WebPages\Search.txt, while the file on disk sits under esource.
 				string nfile2 = tn.FullPath + ".txt";
-				if(ofile1.CompareTo(ofile)!=0)
+				if(renamed)
 				{
 					myinfo.MoveTo(ofile1);
 				}
