@@ -24,11 +24,18 @@ public class CannedTests : IDisposable
 		Directory.Delete(dir, true);
 	}
 
-	object Db(string method, object arg)
+	object Db(string method, object arg, DataAccess dal = null, string db = "hotKeyDB.mdb")
 	{
 		Type t = typeof(DataAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
-		object con = Activator.CreateInstance(t, "Provider = Microsoft.Jet.OLEDB.4.0; Data Source=" + dir + "\\hotkeyDB\\hotKeyDB.mdb");
-		return typeof(DataAccess).GetMethod(method).Invoke(new DataAccess(), new object[] { arg, con });
+		object con = Activator.CreateInstance(t, "Provider = Microsoft.Jet.OLEDB.4.0; Data Source=" + dir + "\\hotkeyDB\\" + db);
+		try
+		{
+			return typeof(DataAccess).GetMethod(method).Invoke(dal ?? new DataAccess(), new object[] { arg, con });
+		}
+		catch (System.Reflection.TargetInvocationException e)
+		{
+			throw e.InnerException;
+		}
 	}
 
 	static T Find<T>(Control c, string name) where T : Control
@@ -86,6 +93,17 @@ public class CannedTests : IDisposable
 		Assert.Equal("HTML", found.Rows[0]["ItemType"]);
 		Db("delete", new dbconstants { Path = c.Path });
 		Assert.Equal(0, ((DataSet)Db("showgrd", "summer")).Tables["data"].Rows.Count);
+
+		// One DataAccess answers each query with its own rows.
+		DataAccess dal = new DataAccess();
+		Assert.Equal(1, ((DataSet)Db("fetch", new dbconstants { Path = "Canned Manager\\HTML\\Thanks.txt" }, dal)).Tables["keys"].Rows.Count);
+		Assert.Equal(1, ((DataSet)Db("fetch", new dbconstants { Path = "Canned Manager\\HTML\\Thanks.txt" }, dal)).Tables["keys"].Rows.Count);
+		Assert.Equal(1, ((DataSet)Db("showgrd", "hello", dal)).Tables["data"].Rows.Count);
+		Assert.Equal(0, ((DataSet)Db("showgrd", "nosuchkey", dal)).Tables["data"].Rows.Count);
+
+		// A database that cannot be opened is an error to the caller, not a quiet success.
+		foreach (string method in new[] { "save", "fetch", "update", "delete" })
+			Assert.ThrowsAny<Exception>(() => Db(method, c, null, "missing.mdb"));
 	}
 
 	[Fact]
@@ -152,6 +170,39 @@ public class CannedTests : IDisposable
 		}
 	}
 
+	[Fact]
+	public void Edit_category_renames_its_folder_and_refuses_a_blank_or_taken_name()
+	{
+		string html = dir + "/Canned Manager/HTML/";
+		Directory.CreateDirectory(html + "Promo");
+		Directory.CreateDirectory(html + "Sale");
+		using (manager.CannedMngr cm = Manager("HTML"))
+		{
+			TreeView tv = Find<TreeView>(cm, "CMngr");
+			TreeNode promo = null;
+			foreach (TreeNode n in tv.SelectedNode.Nodes)
+				if (n.Text == "Promo")
+					promo = n;
+			tv.SelectedNode = promo;
+			manager.UI.Edit.edit f = new manager.UI.Edit.edit(cm, dir);
+			f.Show();
+			f.txtfolder.Text = "";
+			Assert.Equal(1, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.True(f.Visible);
+			f.txtfolder.Text = "Sale";
+			Assert.Equal(1, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.Equal("Promo", promo.Text);
+			Assert.True(Directory.Exists(html + "Promo"));
+			f = new manager.UI.Edit.edit(cm, dir);
+			f.Show();
+			f.txtfolder.Text = "Offers";
+			Assert.Equal(0, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+			Assert.Equal("Offers", promo.Text);
+			Assert.True(Directory.Exists(html + "Offers"));
+			Assert.False(Directory.Exists(html + "Promo"));
+		}
+	}
+
 	// Opens Edit on the item of that name, with the name and content typed in.
 	manager.UI.Edit.editfile Edit(manager.CannedMngr cm, string item, string name, string content)
 	{
@@ -183,6 +234,22 @@ public class CannedTests : IDisposable
 			Assert.False(File.Exists(fur + "Greeting.txt"));
 			Assert.Equal("Welcome!", File.ReadAllText(fur + "Welcome.txt"));
 			Assert.Equal("Canned Manager\\Frequently Used Responses\\Welcome.txt", ((DataSet)Db("showgrd", "hello")).Tables["data"].Rows[0]["Path"]);
+			// A name that another item has is refused and the form stays open.
+			File.WriteAllText(fur + "Bye.txt", "Bye!");
+			using (manager.UI.Edit.editfile f = Edit(cm, "Welcome", "Bye", "Hi!"))
+			{
+				Assert.Equal(1, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+				Assert.True(f.Visible);
+			}
+			Assert.Equal("Welcome!", File.ReadAllText(fur + "Welcome.txt"));
+			Assert.Equal("Bye!", File.ReadAllText(fur + "Bye.txt"));
+			// A database that fails the update says so.
+			using (manager.UI.Edit.editfile f = Edit(cm, "Welcome", "Welcome", "Hi!"))
+			{
+				File.Move(dir + "/hotkeyDB/hotKeyDB.mdb", dir + "/hotkeyDB/away.mdb");
+				Assert.Equal(1, Boxes(() => Find<Button>(f, "btnok").PerformClick()));
+				File.Move(dir + "/hotkeyDB/away.mdb", dir + "/hotkeyDB/hotKeyDB.mdb");
+			}
 		}
 		using (manager.CannedMngr cm = Manager("WebPages"))
 		using (manager.UI.Edit.editfile f = Edit(cm, "Tell a friend", "Tell a friend", "not a url"))

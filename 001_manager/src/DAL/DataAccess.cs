@@ -58,6 +58,9 @@ namespace DAL
             catch (Exception e)
             {
                 log.writetolog(e.StackTrace);
+                // The caller is told of the failure, so it does not take it for success.
+                con.Close();
+                throw;
             }
             con.Close();
         }
@@ -74,11 +77,15 @@ namespace DAL
                 parms.Value = objvar.Path;
 
                 OleDbDataAdapter da = new OleDbDataAdapter(cmd);
+                // Each query fills a data set of its own, so rows of an earlier call do not mix in.
+                ds = new DataSet();
                 da.Fill(ds, "keys");
             }
             catch (Exception e)
             {
                 log.writetolog(e.StackTrace);
+                con.Close();
+                throw;
             }
             con.Close();
             return ds;
@@ -131,6 +138,8 @@ namespace DAL
             catch (Exception e)
             {
                 log.writetolog(e.StackTrace);
+                con.Close();
+                throw;
             }
             con.Close();
         }
@@ -152,6 +161,8 @@ namespace DAL
             catch(Exception e)
             {
                 log.writetolog(e.StackTrace);
+                con.Close();
+                throw;
             }
             con.Close();
         }
@@ -168,6 +179,7 @@ namespace DAL
 
                 cmd.CommandType = CommandType.StoredProcedure;
                 OleDbDataAdapter da = new OleDbDataAdapter(cmd);
+                ds = new DataSet();
                 da.Fill(ds, "data");
             }
             catch (Exception e)

@@ -493,9 +493,9 @@ namespace manager
 					}
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
-
+				MessageBox.Show(ex.Message);
 
 			}
 

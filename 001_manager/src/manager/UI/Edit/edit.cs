@@ -162,13 +162,14 @@ namespace manager.UI.Edit
 
         private void btnok_Click(object sender, System.EventArgs e)
         {
-            Close();
-            // A blank name leaves both the tree node and the folder on disk untouched.
+            // A blank name leaves both the tree node and the folder on disk untouched, and the
+            // dialog open for another name.
             if (txtfolder.Text == "")
             {
                 MessageBox.Show("Category Name cannot be blank");
                 return;
             }
+            Close();
             // The old path must be taken before the node is renamed, because FullPath follows the
             // node's Text.
             string src = esource + "\\" + parent.CMngr.SelectedNode.FullPath;
@@ -182,7 +183,18 @@ namespace manager.UI.Edit
             // own path throws.
             if (olddir.FullName.CompareTo(fullpath) != 0)
             {
-                olddir.MoveTo(fullpath); parent.Show();
+                try
+                {
+                    olddir.MoveTo(fullpath);
+                }
+                catch (Exception ex)
+                {
+                    // A refused move (a folder of that name exists, or the name is not valid)
+                    // gives the node its old name back.
+                    parent.CMngr.SelectedNode.Text = olddir.Name;
+                    MessageBox.Show(ex.Message);
+                }
+                parent.Show();
             }
             else
             { parent.Show(); }

@@ -379,7 +379,7 @@ namespace manager.UI.Edit
 						objconst.Message = txtcontent.Text;
 						objconst.ItemType = this.msgtype();
 						// validate hides the form and moves the file before update runs, so the
-						// file is renamed even if the database update then fails.
+						// file is renamed even if the database update then fails; its error is shown.
 						objconst.Path = validate();
 						objconst.MsgID = id;
 						// A refused edit (null path) leaves the record as it is.
@@ -398,6 +398,7 @@ namespace manager.UI.Edit
 					}
 					catch(Exception ex)
 					{
+						MessageBox.Show(ex.Message);
 					}
 				}
         }//body
@@ -515,8 +516,12 @@ namespace manager.UI.Edit
 					}
 					else
 					{
-						this.Close();
 						dbpath = movefile();
+						// A refused rename (null) leaves the form open.
+						if(dbpath != null)
+						{
+							this.Close();
+						}
 						
 						//move the control to the main form
 						this.parent.Show();
@@ -546,8 +551,11 @@ namespace manager.UI.Edit
 						}
 						else
 						{
-							this.Close();
 							dbpath = movefile();
+							if(dbpath != null)
+							{
+								this.Close();
+							}
 							//move the control to the main form
 							this.parent.Show();
 						}
@@ -593,8 +601,11 @@ namespace manager.UI.Edit
 			}
 			else//the values are properly filled
 			{
-				this.Close();
 				path = movefile();
+				if(path != null)
+				{
+					this.Close();
+				}
 				//move the control to the main form
 				this.parent.Show();
 				
