@@ -133,16 +133,16 @@ public class SettingsTests : IDisposable
 	[Fact]
 	public void Start_with_windows_writes_and_removes_the_run_value()
 	{
-		RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
+		Func<object> run = () => Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run").GetValue(constants.appname);
 		startup d = new startup();
 		d.url.Checked = true;
 		Click(d, d.Ok_Button);
-		Assert.Equal(constants.basedir + "\\" + constants.exename + " background", run.GetValue(constants.appname));
+		Assert.Equal("\"" + constants.basedir + "\\" + constants.exename + "\" background", run());
 		d = new startup();
 		Assert.True(d.url.Checked);
 		d.url.Checked = false;
 		Click(d, d.Ok_Button);
-		Assert.Null(run.GetValue(constants.appname));
+		Assert.Null(run());
 	}
 
 	[Fact]

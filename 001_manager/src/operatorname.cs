@@ -172,13 +172,13 @@ public class operatorname : System.Windows.Forms.Form
                 MessageBox.Show(strings.opname_required, constants.appname, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            // The session value is set before the registry write, so if the write throws, the
-            // running session keeps the new name while the dialog stays open with no result.
-            constants.operatorname = url.Text;
-
             //based key
             RegistryKey reg = Registry.CurrentUser.CreateSubKey(constants.basekey);
             reg.SetValue("operatorname", url.Text);
+
+            // The session value is set after the registry write, so if the write throws, the
+            // running session keeps its name, the error is shown and the dialog stays open.
+            constants.operatorname = url.Text;
 
 
             // Setting DialogResult on a modal dialog closes it; this is reached only after both
@@ -188,8 +188,9 @@ public class operatorname : System.Windows.Forms.Form
             return;
 
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            MessageBox.Show(ex.Message, constants.appname);
         }
 
     }

@@ -54,6 +54,7 @@ public class startup : System.Windows.Forms.Form
                 // If the registry read fails, the box shows unchecked.
                 url.Checked=false;
             }
+            key.Close();
                 
            
         }
@@ -228,24 +229,27 @@ public class startup : System.Windows.Forms.Form
 
                     RegistryKey key;
                     key = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
-                    // The command line adds " background", for example basedir\exename background.
-                    // The started executable reads this argument.
-                    key.SetValue(""+constants.appname+"",""+constants.basedir+"\\"+constants.exename+" background");
+                    // The command line adds " background", for example "basedir\exename" background,
+                    // the path quoted so that a space in it does not split it. The started
+                    // executable reads this argument.
+                    key.SetValue(""+constants.appname+"","\""+constants.basedir+"\\"+constants.exename+"\" background");
+                    key.Close();
                 }
                 else
                 {
                     RegistryKey key;
                     key = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
-                    // DeleteValue throws when no value exists, and the catch swallows that, so
-                    // unchecking twice is harmless.
-                    key.DeleteValue(""+constants.appname+"");
+                    // With no value there is nothing to delete, so unchecking twice is harmless.
+                    key.DeleteValue(""+constants.appname+"", false);
+                    key.Close();
                 }
                 
-            }catch(Exception)
+            }catch(Exception ex)
             {
-                        
+                // A failed registry write is shown and the dialog stays open.
+                MessageBox.Show(ex.Message, constants.appname);
+                return;
             }
-            // The dialog closes with OK even when the registry write failed.
             this.DialogResult=DialogResult.OK;
         }
 
