@@ -48,6 +48,36 @@ public partial class SigninTests
 		Until(delegate { return session.Items.Count == 7; }, "session tab filled");
 		Assert.Equal("Jo", session.Items[6].SubItems[1].Text);
 		Assert.Equal("/old.html", history.Items[0].Text);
+
+		// Add note is for the visitor selected now; with none selected it asks for one.
+		Click("mnu_addnotes_Click");
+		Until(delegate { return Array.Exists(Forms(), f => f is note && f.Visible); }, "note open");
+		note n = (note) Array.Find(Forms(), f => f is note);
+		Assert.Equal("b1", n.sessid);
+		OnUI(n.cancel_Button.PerformClick);
+		Until(delegate { return !Array.Exists(Forms(), f => f is note); }, "note closed");
+		OnUI(delegate { form.visitors.SelectedItems.Clear(); });
+		Assert.Equal(S("selectuserfirst"), Box(delegate { Click("mnu_addnotes_Click"); }));
+
+		// ProAct invites the selected visitor, touching the visitor list on the UI thread only.
+		Control.CheckForIllegalCrossThreadCalls = true;
+		try
+		{
+			OnUI(delegate { row.Selected = true; });
+			ToolBar bar = (ToolBar) Field("toolBar1");
+			ToolBarButton proact = null;
+			foreach (ToolBarButton b in bar.Buttons)
+				if ((string) b.Tag == "proact")
+					proact = b;
+			MethodInfo click = typeof(Form1).GetMethod("toolBar1_buttonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			form.BeginInvoke(new MethodInvoker(delegate { click.Invoke(form, new object[] {bar, new ToolBarButtonClickEventArgs(proact)}); }));
+			Until(delegate { return Visitor("read?sessid=b1").Contains("invite chat Alice"); }, "invitation reached the visitor");
+			Until(delegate { return Row("b1").SubItems[4].Text == S("invited"); }, "row marked invited");
+		}
+		finally
+		{
+			Control.CheckForIllegalCrossThreadCalls = false;
+		}
 		SignOut();
 	}
 
@@ -240,5 +270,8 @@ public partial class SigninTests
 		Until(delegate { return bobsaw("Hello Bob"); }, "operator message sent");
 		bob.Close();
 		SignOut();
+		// Signed out, an operator message is not sent, and the operator pane says so.
+		OnUI(delegate { form.chserver.sendmessagetoselectedoperator("op2", "Lost"); });
+		Until(delegate { return form.opconverse.Controls[0].Text.Contains("This message was not sent"); }, "not sent, said");
 	}
 }

@@ -647,8 +647,10 @@ public partial class Form1 : System.Windows.Forms.Form
             object doNotSaveChanges = Word.WdSaveOptions.wdDoNotSaveChanges;
             object o1 = null;
             object o2 = null;
-            msWord.Quit(ref doNotSaveChanges, ref o1, ref o2);
-            base.Dispose(true);
+            // Word is missing when it could not be started in OnLoad.
+            if (msWord != null)
+                msWord.Quit(ref doNotSaveChanges, ref o1, ref o2);
+            base.Dispose(disposing);
         }
 
         catch (System.Exception jvhjhj)
@@ -669,6 +671,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
     public virtual void dosave()
     {
+        StreamWriter htmlfile = null;
         try
         {
             DialogResult dialogResult = saveDialog.ShowDialog();
@@ -678,7 +681,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 
             String fileName = saveDialog.FileName;
-            StreamWriter htmlfile = new StreamWriter(fileName);
+            htmlfile = new StreamWriter(fileName);
             htmlfile.Write("<title>" + constants.appname + " User Details</title>");
             htmlfile.Write("<html>");
             htmlfile.Write(
@@ -757,7 +760,10 @@ public partial class Form1 : System.Windows.Forms.Form
 
         catch (System.Exception bgr)
         {
-
+            // A failed save closes what was written and says why.
+            if (htmlfile != null)
+                htmlfile.Close();
+            MessageBox.Show(bgr.Message, constants.appname);
         }
 
 
@@ -1235,6 +1241,12 @@ public partial class Form1 : System.Windows.Forms.Form
 
     public virtual void proact()
     {
+        // Started on a thread of its own: the visitor list is read and marked on the UI thread.
+        if (this.InvokeRequired)
+        {
+            this.Invoke(new ThreadStart(this.proact));
+            return;
+        }
         try
         {
             ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];

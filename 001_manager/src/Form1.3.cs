@@ -93,7 +93,12 @@ public partial class Form1 : System.Windows.Forms.Form
 	}
 	public virtual void instachat()
 	{
-		
+		// Started on a thread of its own: the visitor list is read and marked on the UI thread.
+		if (InvokeRequired)
+		{
+			Invoke(new ThreadStart(instachat));
+			return;
+		}
 		try
 		{
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];

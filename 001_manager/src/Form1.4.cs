@@ -449,6 +449,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				string S;
 				S="";
 				S=SR.ReadToEnd();
+				SR.Close();
 
 				// The kind of canned item follows from its folder under basedir\Canned Manager.
 				// HTML and Frequently Used Responses text goes into the focused box; Images
@@ -881,6 +882,8 @@ public partial class Form1 : System.Windows.Forms.Form
 			ListViewItem[] selectedItems = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(selectedItems, 0);
 			ListViewItem[] tempItem =selectedItems;
+			// A note is only for the visitor selected now, not for one selected before.
+			n_sessid = null;
 			if ( tempItem.Length!=0 ) 
 			{ 
 				int selectedIndex3=tempItem[0].Index;

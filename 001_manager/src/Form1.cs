@@ -442,9 +442,8 @@ public partial class Form1:Form
 		try
 		{
 			System.Runtime.Serialization.IFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-			System.IO.Stream stream = new System.IO.FileStream(constants.basedir+"\\" + source.Name + ".config", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-			o = (SaveListView.ListViewSettings) formatter.Deserialize(stream);
-			stream.Close();
+			using (System.IO.Stream stream = new System.IO.FileStream(constants.basedir+"\\" + source.Name + ".config", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+				o = (SaveListView.ListViewSettings) formatter.Deserialize(stream);
 			o.RestoreFormat(source);
 		}
 		catch
@@ -468,7 +467,7 @@ public partial class Form1:Form
 		}
 		catch (System.Exception)
 		{
-			return 0;
+			return - 1;
 		}
 	}
 	/// <summary>
@@ -525,6 +524,8 @@ public partial class Form1:Form
 									}
 								}
 								visitors.Items.RemoveAt(i);
+								// The next row has moved up into i.
+								i--;
 							}
 						}
 					}

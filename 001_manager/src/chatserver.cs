@@ -257,6 +257,7 @@ public class chatserver
         }
         catch (Exception ex)
         {
+            MessageBox.Show(strings.couldnotconnect, constants.appname);
         }
     }
     public virtual void sendmessagetoselectedoperator(string op, string message)
@@ -276,12 +277,14 @@ public class chatserver
             // Frame format: an "<opmessage>" line, the target operator on its own line, the
             // message, then "</opmessage>".
             message = "<opmessage>\n" + op + "\n" + message;
-            message.Trim();
+            message = message.Trim();
             sw.WriteLine(message + "\n</opmessage>");
             sw.Flush();
         }
         catch (Exception ex)
         {
+            // Said in the operator pane, as sendmessagetovisitor says it in a visitor's chat.
+            parent.fillOperator("<p><font size=\"2\" face=\"Arial\" color=\"black\">This message was not sent: you are not connected.</font></p>");
         }
     }
     public virtual void inform_operator(string ip, string page, string browser, string refer, string visitorhistory, string extrafields, string sessid)

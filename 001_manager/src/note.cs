@@ -54,6 +54,7 @@ public class note : System.Windows.Forms.Form
 		this.cancel_Button.Size = new Size(80, 24);
 		this.cancel_Button.Text = "Cancel";
 		this.cancel_Button.DialogResult = DialogResult.Cancel;
+		this.cancel_Button.Click += new EventHandler(this.cancel_click);
 		this.Controls.Add(this.l1);
 		this.Controls.Add(this.notetext);
 		this.Controls.Add(this.save_Button);
@@ -75,6 +76,11 @@ public class note : System.Windows.Forms.Form
 	public virtual string noteurl()
 	{
 		return "http://www." + constants.server + constants.directorypath + "includes/notes.php?siteid=" + Uri.EscapeDataString(siteid) + "&password=" + Uri.EscapeDataString(password) + "&sessid=" + Uri.EscapeDataString(sessid);
+	}
+	// The note is not modal, so Cancel closes it itself.
+	public virtual void cancel_click(object source, EventArgs e)
+	{
+		this.Close();
 	}
 	public virtual void save_click(object source, EventArgs e)
 	{

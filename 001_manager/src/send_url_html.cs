@@ -70,6 +70,7 @@ public class send_url_html : Form
                 StreamReader sr = File.OpenText(filename);
                 string line = "";
                 line = sr.ReadToEnd();
+                sr.Close();
                 // The file's whole content becomes the URL and is not checked against the pattern.
                 constants.lasturl = line;
                 check = true;
@@ -77,7 +78,12 @@ public class send_url_html : Form
             }
 
         }
-        catch (Exception) { }
+        catch (Exception ex)
+        {
+            // An unreadable saved entry is said, and the dialog stays open.
+            MessageBox.Show(ex.Message, constants.appname);
+            check = false;
+        }
 	}
 	private void button2_click(Object source, EventArgs e)
 	{

@@ -269,6 +269,7 @@ using AxSHDocVw;
 							try
 							{
 								ProxyTcpClient mytest = new ProxyTcpClient(constants.server,80);	
+								mytest.Close();
 								Console.Out.WriteLine("And its Actually Connected From.cs");
 								login.timer_up();
 								break;	
@@ -773,7 +774,7 @@ using AxSHDocVw;
 			try
 			{
 				Hide();
-				minimizetotray.Enabled = true;
+				minimizetotray.Enabled = false;
 				restore.Enabled = true;
 			}
 			catch(Exception){}

@@ -105,6 +105,7 @@ namespace SpecialServices
 		public void Dispose()
 		{
 			Release();
+			_processSync.Close();
 			// Release has already run, so the finalizer would have nothing left to do.
 			GC.SuppressFinalize(this);
 		}
