@@ -852,9 +852,9 @@ public partial class Win32Api
     public static extern  int MsgWaitForMultipleObjectsEx( [In]int nCount,  [In]int[] pHandles,  [In]int dwMilliseconds,  [In]int dwWakeMask,  [In]int dwFlags) ;
   [DllImport("USER32", EntryPoint="OemKeyScan", CharSet=CharSet.Auto )] 
     public static extern   int OemKeyScan( [In]short wOemChar) ;
-  [DllImport("USER32", EntryPoint="OemToCharBuff", CharSet=CharSet.Auto )] 
+  [DllImport("USER32", EntryPoint="OemToCharBuff", CharSet=CharSet.Ansi )] 
     public static extern   bool  OemToCharBuff(  string lpszSrc,  StringBuilder lpszDst,  int cchDstLength) ;
-  [DllImport("USER32", EntryPoint="OemToChar", CharSet=CharSet.Auto )] 
+  [DllImport("USER32", EntryPoint="OemToChar", CharSet=CharSet.Ansi )] 
     public static extern   bool  OemToChar(  string lpszSrc,  StringBuilder lpszDst) ;
   [DllImport("USER32", EntryPoint="OffsetRect", CharSet=CharSet.Auto )] 
     public static extern  bool  OffsetRect( [In] [Out]RECT lprc,  [In]int dx,  [In]int dy) ;

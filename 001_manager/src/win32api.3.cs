@@ -69,7 +69,7 @@ public partial class Win32Api
         public static extern bool mciGetErrorString(int mcierr, StringBuilder pszText, int cchText);
         [DllImport("WINMM", CharSet=CharSet.Auto)]
         public static extern int mciGetYieldProc([In] int mciId, [In] int[] pdwYieldData);
-        [DllImport("WINMM", CharSet=CharSet.Auto)]
+        [DllImport("WINMM", CharSet=CharSet.Ansi)]
         public static extern bool mciExecute(string cmd);
         [DllImport("WINMM", CharSet=CharSet.Auto)]
         public static extern int mciSendCommand(int mciId, int uMsg, int dwParam1, int dwParam2);
@@ -78,7 +78,7 @@ public partial class Win32Api
         /// pointer to the boxed structure, and the sbyte[] form passes a pointer to raw bytes.
         /// </summary>
         [DllImport("WINMM", CharSet=CharSet.Auto)]
-        public static extern int mciSendCommand(int mciId, int uMsg, int dwParam1, object dwParam2);
+        public static extern int mciSendCommand(int mciId, int uMsg, int dwParam1, [In, Out, MarshalAs(UnmanagedType.AsAny)] object dwParam2);
         [DllImport("WINMM", CharSet=CharSet.Auto)]
         public static extern int mciSendCommand(int mciId, int uMsg, int dwParam1, sbyte[] dwParam2);
         [DllImport("WINMM", CharSet=CharSet.Auto)]
