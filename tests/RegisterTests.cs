@@ -1,5 +1,7 @@
 extern alias register;
 using System;
+using System.Configuration;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -49,6 +51,58 @@ public class RegisterTests
 		Assert.Equal("2002", k.GetValue("siteid"));
 		Assert.Null(k.GetValue("password"));
 		Assert.Equal("no", k.GetValue("savepassword"));
+	}
+
+	// Clicks Next; a sign-in dialog that opens meanwhile gets that site id and password, or is
+	// cancelled when siteid is null.
+	static void Next(register::Form1 wizard, string siteid, string password)
+	{
+		Timer t = new Timer { Interval = 300 };
+		t.Tick += (o, e) =>
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f is register::Login_Box)
+				{
+					t.Stop();
+					if (siteid == null)
+					{
+						((register::Login_Box)f).cancel_click(null, EventArgs.Empty);
+						return;
+					}
+					f.Controls["SiteID"].Text = siteid;
+					f.Controls["password"].Text = password;
+					((register::Login_Box)f).ok_click(null, EventArgs.Empty);
+					return;
+				}
+		};
+		t.Start();
+		((Button)wizard.Controls["next"]).PerformClick();
+		t.Dispose();
+	}
+
+	[Fact]
+	public void Wizard_finishes_once_the_account_is_checked_and_stays_when_sign_in_is_closed()
+	{
+		// The wizard's two texts of its own App.config, added to the tests' settings (the console's),
+		// in the configuration Mono's ConfigurationManager keeps.
+		BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+		object system = typeof(ConfigurationManager).GetField("configSystem", hidden).GetValue(null);
+		KeyValueConfigurationCollection settings = ((Configuration) system.GetType().GetField("cfg", hidden).GetValue(system)).AppSettings.Settings;
+		if (settings["welcome.Text"] == null)
+		{
+			settings.Add("welcome.Text", "Welcome");
+			settings.Add("Form1.Text", "Setup");
+		}
+		using (register::Form1 wizard = new register::Form1())
+		{
+			wizard.Show();
+			Next(wizard, null, null);
+			Next(wizard, null, null);
+			Assert.NotEqual("Finish", wizard.Controls["next"].Text);
+			Next(wizard, "1001", "secret");
+			Assert.Equal("Finish", wizard.Controls["next"].Text);
+			Assert.Equal("1001", Registry.CurrentUser.OpenSubKey(key).GetValue("siteid"));
+		}
 	}
 
 	[Fact]

@@ -86,7 +86,13 @@ public class Form1 : System.Windows.Forms.Form
 		// closes.
 		Visible = false;
 		Login_Box login_box = new Login_Box(this);
-		login_box.ShowDialog();
+		// Closed without an account checked and stored, the wizard stays on this page, and
+		// Next opens the dialog again.
+		if (login_box.ShowDialog() != DialogResult.OK)
+		{
+			Visible = true;
+			return;
+		}
 		Controls.Remove(welcome3);
 		Controls.Remove(welcome2);
 		Controls.Remove(welcome4);
@@ -139,7 +145,7 @@ public class Form1 : System.Windows.Forms.Form
 				components.Dispose();
 			}
 		}
-		base.Dispose(true);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()

@@ -101,7 +101,7 @@ public class Login_Box : System.Windows.Forms.Form
 				components.Dispose();
 			}
 		}
-		base.Dispose(true);
+		base.Dispose(disposing);
 	}
 
 	private void InitializeComponent()

@@ -23,7 +23,9 @@ public class BrowserControl
 			// The opened key is stored in a static field, so each new instance replaces it for all
 			// users of the class.
 			mykey=Registry.CurrentUser.OpenSubKey(s);
-            basedir = mykey.GetValue("basedir").ToString();
+			// On a first run the key or its basedir value may be missing; basedir then stays unset.
+			if (mykey != null && mykey.GetValue("basedir") != null)
+				basedir = mykey.GetValue("basedir").ToString();
 	}
 	public static void displayURL(string url)
 	{
