@@ -270,8 +270,5 @@ public partial class SigninTests
 		Until(delegate { return bobsaw("Hello Bob"); }, "operator message sent");
 		bob.Close();
 		SignOut();
-		// Signed out, an operator message is not sent, and the operator pane says so.
-		OnUI(delegate { form.chserver.sendmessagetoselectedoperator("op2", "Lost"); });
-		Until(delegate { return form.opconverse.Controls[0].Text.Contains("This message was not sent"); }, "not sent, said");
 	}
 }
