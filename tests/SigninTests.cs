@@ -196,7 +196,8 @@ public partial class SigninTests
 		constants.laststatus = 0;
 		// A fresh dialog, as at start-up: its timer starts checknet, which calls timer_up.
 		OnUI(delegate { form.login = new Login_Box(form); });
-		Until(delegate { return AliceStatus() == "0" && !constants.loggedout; }, "signed in without the dialog");
+		// Signed in, and the status sent after sign-in has its answer (else sign-out cuts it off).
+		Until(delegate { return AliceStatus() == "0" && !constants.loggedout && constants.status == "Status Successfully Updated"; }, "signed in without the dialog");
 		Assert.False(form.login.Visible);
 		SignOut();
 	}

@@ -3,7 +3,8 @@
 // available here: the control keeps what write() puts into its document and shows it as plain text
 // (tags dropped, <br> and <p> as line breaks) in a read-only rich text box; Navigate("about:blank")
 // clears it, any other URL is recorded in LocationURL and shown; every Navigate raises
-// NavigateComplete2.
+// NavigateComplete2. Like IE's apartment-threaded control, a call from another thread runs on the
+// thread that owns the control (Mono's controls are not safe to touch from two threads).
 using System;
 using System.Drawing;
 using System.Net;
@@ -74,6 +75,11 @@ namespace AxSHDocVw
 
 		public virtual void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new MethodInvoker(delegate { object o = null; Navigate(URL, ref o, ref o, ref o, ref o); }));
+				return;
+			}
 			document.clear();
 			document.url = URL;
 			if (URL != "about:blank")
@@ -105,8 +111,19 @@ namespace AxSHDocVw
 				get { return this; }
 			}
 
+			/// <summary>Runs the call on the view's own thread when made from another; true if it did.</summary>
+			private bool onOwnThread(MethodInvoker call)
+			{
+				if (!view.InvokeRequired)
+					return false;
+				view.Invoke(call);
+				return true;
+			}
+
 			public void clear()
 			{
+				if (onOwnThread(clear))
+					return;
 				html.Length = 0;
 				closed = false;
 				view.Text = "";
@@ -114,6 +131,8 @@ namespace AxSHDocVw
 
 			public void write(params object[] psarray)
 			{
+				if (onOwnThread(delegate { write(psarray); }))
+					return;
 				if (closed)
 					clear();
 				foreach (object o in psarray)
@@ -130,12 +149,16 @@ namespace AxSHDocVw
 			/// <summary>Scrolls by whole lines: y pixels from the line now at the top.</summary>
 			public void scrollBy(int x, int y)
 			{
+				if (onOwnThread(delegate { scrollBy(x, y); }))
+					return;
 				int top = view.GetLineFromCharIndex(view.GetCharIndexFromPosition(new Point(1, 1)));
 				scrollTo(x, top * view.Font.Height + y);
 			}
 
 			public void scrollTo(int x, int y)
 			{
+				if (onOwnThread(delegate { scrollTo(x, y); }))
+					return;
 				int line = Math.Max(0, Math.Min(y / view.Font.Height, view.Lines.Length - 1));
 				view.SelectionStart = line < 1 ? 0 : view.GetFirstCharIndexFromLine(line);
 				view.SelectionLength = 0;
