@@ -39,7 +39,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception copy)
+        catch (System.Exception)
         {
 
         }
@@ -59,7 +59,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception copy)
+        catch (System.Exception)
         {
 
         }
@@ -80,7 +80,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception copy)
+        catch (System.Exception)
         {
 
         }
@@ -119,13 +119,13 @@ public partial class Form1 : System.Windows.Forms.Form
             this.ListViewImageList.Images.Add(instachat_icon);
 
             this.menuImage1.SetMenuImage(
-            (System.ComponentModel.Component)about_menu, "60");
+            about_menu, "60");
             this.ListViewImageList.Images.Add(imageList1.Images[9]);
             this.menuImage1.SetMenuImage(
-            (System.ComponentModel.Component)menuItem27, "61");
+            menuItem27, "61");
             this.ListViewImageList.Images.Add(imageList1.Images[1]);
             this.menuImage1.SetMenuImage(
-            (System.ComponentModel.Component)menuItem35, "62");
+            menuItem35, "62");
 
             this.comboBox1.SelectedIndex = 3;
             loadcontrols(this);
@@ -134,7 +134,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
         }
 
-        catch (System.Exception Exception)
+        catch (System.Exception)
         {
 
         }
@@ -188,7 +188,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
         }
 
-        catch (System.Exception extext)
+        catch (System.Exception)
         {
 
         }
@@ -224,10 +224,9 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception facf)
+        catch (System.Exception)
         {
 
-            facf.ToString();
         }
     }
 
@@ -253,7 +252,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception sfgw)
+        catch (System.Exception)
         {
 
         }
@@ -281,7 +280,7 @@ public partial class Form1 : System.Windows.Forms.Form
         try
         {
 
-            constants klkl = new constants();
+            new constants();
             getavailable_locales();
             constants.mainform = this;
 
@@ -313,9 +312,8 @@ public partial class Form1 : System.Windows.Forms.Form
                 }
 
             }
-            catch (System.Exception e126)
+            catch (System.Exception)
             {
-                e126.ToString();
             }
 
             try
@@ -333,9 +331,8 @@ public partial class Form1 : System.Windows.Forms.Form
                         break;
                 }
             }
-            catch (System.Exception e1233)
+            catch (System.Exception)
             {
-                e1233.ToString();
             }
 
 
@@ -435,7 +432,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 
             }
-            catch (System.Exception ygt)
+            catch (System.Exception)
             {
 
             }
@@ -445,8 +442,8 @@ public partial class Form1 : System.Windows.Forms.Form
                 // check if the popup should never be shown
 
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(constants.basekey);
-                string bewtemp = key.GetValue("show_popup_never").ToString();
-                if (bewtemp.CompareTo("true") == 0)
+                string temp = key.GetValue("show_popup_never").ToString();
+                if (temp.CompareTo("true") == 0)
                 {
                     constants.show_popup_never = true;
                     this.show_popup_menu.Checked = true;
@@ -454,7 +451,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 
             }
-            catch (System.Exception ygtt)
+            catch (System.Exception)
             {
 
             }
@@ -513,10 +510,9 @@ public partial class Form1 : System.Windows.Forms.Form
         }
 
 
-        catch (System.Exception k)
+        catch (System.Exception)
         {
 
-            k.ToString();
 
         }
 
@@ -534,7 +530,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception buytotalfewqf)
+        catch (System.Exception)
         {
 
         }
@@ -551,7 +547,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception buytotalfewqf)
+        catch (System.Exception)
         {
 
         }
@@ -584,9 +580,8 @@ public partial class Form1 : System.Windows.Forms.Form
 
             }
 
-            catch (System.Exception dfgwgt)
+            catch (System.Exception)
             {
-                dfgwgt.ToString();
 
             }
 
@@ -605,10 +600,9 @@ public partial class Form1 : System.Windows.Forms.Form
 
             decoratemenus();
         }
-        catch (System.Exception hkjkj)
+        catch (System.Exception)
         {
 
-            hkjkj.ToString();
         }
 
 
@@ -621,10 +615,9 @@ public partial class Form1 : System.Windows.Forms.Form
             string temp = ((MenuItem)source).Text;
             message.SelectedText = temp;
         }
-        catch (System.Exception jhkjh)
+        catch (System.Exception)
         {
 
-            jhkjh.ToString();
         }
     }
 
@@ -653,7 +646,7 @@ public partial class Form1 : System.Windows.Forms.Form
             base.Dispose(disposing);
         }
 
-        catch (System.Exception jvhjhj)
+        catch (System.Exception)
         {
 
         }
@@ -750,7 +743,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
                 htmlfile.Write("</td></tr></table>");
             }
-            catch (System.Exception fwqf)
+            catch (System.Exception)
             {
 
             }
@@ -758,12 +751,12 @@ public partial class Form1 : System.Windows.Forms.Form
             MessageBox.Show(strings.save_success + fileName, constants.appname);
         }
 
-        catch (System.Exception bgr)
+        catch (System.Exception ex)
         {
             // A failed save closes what was written and says why.
             if (htmlfile != null)
                 htmlfile.Close();
-            MessageBox.Show(bgr.Message, constants.appname);
+            MessageBox.Show(ex.Message, constants.appname);
         }
 
 
@@ -833,7 +826,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception tttt)
+        catch (System.Exception)
         {
 
             MessageBox.Show(strings.noop, constants.appname);
@@ -866,7 +859,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception grrt)
+        catch (System.Exception)
         {
 
         }
@@ -886,7 +879,7 @@ public partial class Form1 : System.Windows.Forms.Form
             scrollHTML(doc);
         }
 
-        catch (System.Exception dfsdf)
+        catch (System.Exception)
         {
 
             MessageBox.Show(strings.cantscroll);
@@ -907,9 +900,8 @@ public partial class Form1 : System.Windows.Forms.Form
             redirectWeb("about:blank");
         }
 
-        catch (System.Exception neww)
+        catch (System.Exception)
         {
-            neww.ToString();
         }
     }
 
@@ -940,7 +932,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception sdfgsad)
+        catch (System.Exception)
         {
         }
     }
@@ -978,7 +970,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception dfsdf)
+        catch (System.Exception)
         {
 
         }
@@ -1016,7 +1008,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
         }
 
-        catch (System.Exception dfsdf)
+        catch (System.Exception)
         {
         }
     }
@@ -1050,14 +1042,14 @@ public partial class Form1 : System.Windows.Forms.Form
 
             }
 
-            catch (System.Exception dfgwgt)
+            catch (System.Exception)
             {
 
             }
 
         }
 
-        catch (System.Exception dsfadf)
+        catch (System.Exception)
         {
 
         }
@@ -1078,7 +1070,7 @@ public partial class Form1 : System.Windows.Forms.Form
             this.message_focus();
         }
 
-        catch (System.Exception sdggh)
+        catch (System.Exception)
         {
 
         }
@@ -1101,7 +1093,7 @@ public partial class Form1 : System.Windows.Forms.Form
             opconverse.Navigate(sUrl, ref o, ref o, ref o, ref o);
         }
 
-        catch (System.Exception xcv)
+        catch (System.Exception)
         {
 
         }
@@ -1113,8 +1105,8 @@ public partial class Form1 : System.Windows.Forms.Form
 
         try
         {
-            Form unused = new send_url_html();
-            DialogResult status = ((send_url_html)unused).ShowDialog();
+            send_url_html form = new send_url_html();
+            DialogResult status = form.ShowDialog();
             if (status == DialogResult.OK)
             {
                 try
@@ -1132,14 +1124,14 @@ public partial class Form1 : System.Windows.Forms.Form
 
                 }
 
-                catch (System.Exception wsss)
+                catch (System.Exception)
                 {
 
                 }
             }
         }
 
-        catch (System.Exception rgeg)
+        catch (System.Exception)
         {
 
         }
@@ -1152,19 +1144,18 @@ public partial class Form1 : System.Windows.Forms.Form
 
             ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
             visitors.SelectedItems.CopyTo(items, 0);
-            ListViewItem[] aa = items;
 
-            if (aa.Length != 0)
+            if (items.Length != 0)
             {
-                int index = aa[0].Index;
+                int index = items[0].Index;
                 if (index <= user.Count)
                 {
                     try
                     {
                         info.Text = ((visitor)user[index]).navigation;
                         constants.selecteduser = (visitor)user[index];
-                        DialogResult ioi = MessageBox.Show(strings.terminateconfirm + constants.selecteduser.ip, constants.appname, MessageBoxButtons.YesNo, MessageBoxIcon.None);
-                        if (ioi == System.Windows.Forms.DialogResult.Yes)
+                        DialogResult answer = MessageBox.Show(strings.terminateconfirm + constants.selecteduser.ip, constants.appname, MessageBoxButtons.YesNo, MessageBoxIcon.None);
+                        if (answer == System.Windows.Forms.DialogResult.Yes)
                         {
                             try
                             {
@@ -1213,11 +1204,10 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
             visitors.SelectedItems.CopyTo(items, 0);
-            ListViewItem[] aa = items;
 
-            if (aa.Length != 0)
+            if (items.Length != 0)
             {
-                int index = aa[0].Index;
+                int index = items[0].Index;
                 forip = visitors.Items[index].SubItems[0].Text;
                 forsessionid = (string)visitors.Items[index].Tag;
                 if (forblock == 0)
@@ -1251,11 +1241,10 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
             visitors.SelectedItems.CopyTo(items, 0);
-            ListViewItem[] aa = items;
 
-            if (aa.Length != 0)
+            if (items.Length != 0)
             {
-                int index = aa[0].Index;
+                int index = items[0].Index;
                 if (index <= user.Count)
                 {
                     if (constants.is_chatting(visitors.Items[index].SubItems[4].Text.ToString()))
