@@ -49,13 +49,13 @@ public partial class Form1 : System.Windows.Forms.Form
 				{
 					// Folders whose names are not culture names throw here. The inner catch skips
 					// them, so one odd folder does not stop the rest of the list.
-					CultureInfo tmpyaz = new CultureInfo(langdir.Name);
-					MenuItem mm = new MenuItem(tmpyaz.Name + ": " + tmpyaz.DisplayName);
+					CultureInfo culture = new CultureInfo(langdir.Name);
+					MenuItem mm = new MenuItem(culture.Name + ": " + culture.DisplayName);
 					mm.Click += new System.EventHandler(language_Click);
-					if (currentlocale.CompareTo(tmpyaz.Name)==0) mm.Checked = true;
+					if (currentlocale.CompareTo(culture.Name)==0) mm.Checked = true;
 					languages.MenuItems.Add(mm);
 				}
-				catch (Exception ecx)
+				catch (Exception)
 				{
 					
 				}
@@ -80,14 +80,14 @@ public partial class Form1 : System.Windows.Forms.Form
 				RegistryKey tmpkey = Registry.CurrentUser.CreateSubKey(constants.basekey);
 				tmpkey.SetValue("locale",locale);
 			}
-			catch(Exception ex8){}
+			catch(Exception){}
 			// Only the UI thread's culture changes. The string is looked up after the switch so
 			// the notice can appear in the chosen language.
 			System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(locale);
 			strings.languagechanged = strings.language.GetString("languagechanged");
 			MessageBox.Show(strings.languagechanged,constants.appname,MessageBoxButtons.OK,MessageBoxIcon.Information);
 		}
-		catch(Exception exx)
+		catch(Exception)
 		{
 		}
 	}
@@ -104,10 +104,9 @@ public partial class Form1 : System.Windows.Forms.Form
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
 			
 			visitors.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length != 0)
+			if (items.Length != 0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				// Visitor rows are used as indexes into user, so the list and user must stay in
 				// the same order.
 				if (current <= user.Count)
@@ -147,15 +146,14 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[info.SelectedItems.Count];
 			info.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				// Rows 0 to 6 are never opened. Only rows from index 7 on are passed to the
 				// browser.
 				if (current > 6)
 				{
-					BrowserControl.displayURL(ui[0].Text);
+					BrowserControl.displayURL(items[0].Text);
 				}
 			}
 		}
@@ -180,7 +178,7 @@ public partial class Form1 : System.Windows.Forms.Form
 				
 			}
 		}
-		catch (Exception ex6) 
+		catch (Exception) 
 		{
 		}
 	}
@@ -191,7 +189,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			comboBox1.SelectedIndex = 0;
 		}
-		catch (Exception ex6) 
+		catch (Exception) 
 		{
 		}
 	}
@@ -202,7 +200,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			comboBox1.SelectedIndex = 2;
 		}
-		catch (Exception ex6) 
+		catch (Exception) 
 		{
 		}
 	}
@@ -240,8 +238,7 @@ public partial class Form1 : System.Windows.Forms.Form
 					{
 						// Read before the new value is written, so laststatus holds the earlier
 						// stored status, or 0 when none exists.
-						int nn = (int)constants.mykey.GetValue("laststatus", 0);
-						constants.laststatus = nn;
+						constants.laststatus = (int)constants.mykey.GetValue("laststatus", 0);
 						
 					}
 					catch (Exception e1){}
@@ -270,7 +267,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			comboBox1.SelectedIndex = 1;
 		}
-		catch (Exception ex6) 
+		catch (Exception) 
 		{
 		}
 	}
@@ -291,11 +288,10 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[history_list.SelectedItems.Count];
 			history_list.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
-				BrowserControl.displayURL(ui[0].Text);
+				int current = items[0].Index;
+				BrowserControl.displayURL(items[0].Text);
 			}
 		}
 		catch (Exception ex) {}
@@ -307,10 +303,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = visitors.Items[current].SubItems[1].Text;
 				populatebrowser(data);
 				tab.SelectedTab = browsertab;
@@ -324,10 +319,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = visitors.Items[current].SubItems[1].Text;
 				SupportClass.ClipboardSetDataObject(data,true);
 			}
@@ -355,10 +349,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = visitors.Items[current].Text;
 				SupportClass.ClipboardSetDataObject(data,true);
 			}
@@ -372,10 +365,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[session.SelectedItems.Count];
 			session.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = session.Items[current].SubItems[1].Text;
 				SupportClass.ClipboardSetDataObject(data,true);
 			}
@@ -389,10 +381,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[history_list.SelectedItems.Count];
 			history_list.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = history_list.Items[current].Text;
 				SupportClass.ClipboardSetDataObject(data,true);
 			}
@@ -406,10 +397,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[info.SelectedItems.Count];
 			info.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				string data = info.Items[current].Text;
 				SupportClass.ClipboardSetDataObject(data,true);
 			}
@@ -423,10 +413,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[info.SelectedItems.Count];
 			info.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				BrowserControl.displayURL(info.Items[current].Text);
 			}
 		}
@@ -438,10 +427,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[history_list.SelectedItems.Count];
 			history_list.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				BrowserControl.displayURL(history_list.Items[current].Text);
 			}
 		}
@@ -454,10 +442,9 @@ public partial class Form1 : System.Windows.Forms.Form
 		{
 			ListViewItem[] items = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(items, 0);
-			ListViewItem[] ui = items;
-			if (ui.Length!=0)
+			if (items.Length!=0)
 			{
-				int current = ui[0].Index;
+				int current = items[0].Index;
 				new proactivemessage((visitor)(user[current])).Show();
 
 			}
@@ -512,7 +499,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			} 
 			else SetCaretPos(p1.X, p1.Y);
 		}
-		catch (Exception exx){}
+		catch (Exception){}
 	}
 
 	private void checkBox1_click(Object source, System.EventArgs e)
@@ -754,7 +741,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			// Nothing is sent without a selected operator and a non-empty message.
 			if (oplist.SelectedItems.Count == 0) return;
 			if (opmessage.Text.Length == 0 || opmessage.Lines == null) return;
-			ListViewItem tmp = ((ListViewItem)oplist.SelectedItems[0]);
+			ListViewItem tmp = oplist.SelectedItems[0];
 			operator_peers peer = (operator_peers)tmp.Tag;
 			string receiver = peer.fullid;
 			string manager = constants.opname + " to " + peer.opname + ": ";
