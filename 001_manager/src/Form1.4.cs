@@ -81,12 +81,11 @@ public partial class Form1 : System.Windows.Forms.Form
 		{			
 			ListViewItem[] selectedItems = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(selectedItems, 0);
-			ListViewItem[] tempItem =selectedItems;
-			if (tempItem.Length!=0)
+			if (selectedItems.Length!=0)
 			{ 
-				int selectedIndex3=tempItem[0].Index;
+				int selectedIndex=selectedItems[0].Index;
 				// Column 1 of the visitors list holds the page address that is shown.
-				BrowserControl.displayURL(visitors.Items[selectedIndex3].SubItems[1].Text);
+				BrowserControl.displayURL(visitors.Items[selectedIndex].SubItems[1].Text);
 			}
 		}
 		catch (Exception)
@@ -101,11 +100,10 @@ public partial class Form1 : System.Windows.Forms.Form
 			
 			ListViewItem[] selectedItems = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(selectedItems, 0);
-			ListViewItem[] tempItem =selectedItems;
-			if ( tempItem.Length!=0 ) 
+			if ( selectedItems.Length!=0 ) 
 			{ 
-				int selectedIndex3=tempItem[0].Index;
-				string url = visitors.Items[selectedIndex3].SubItems[1].Text;
+				int selectedIndex=selectedItems[0].Index;
+				string url = visitors.Items[selectedIndex].SubItems[1].Text;
 				populatebrowser(url);		
 				// selecting the tab
 				tab.SelectedTab=browsertab;
@@ -414,18 +412,18 @@ public partial class Form1 : System.Windows.Forms.Form
 			RichTextBox richtb;
 			if(opmessage.Focused == true) richtb= opmessage ;
 			else richtb = this.message;
-			string finlacmd="";
+			string lastpart="";
 			
 			// search thing jugaad
 			String[] parts = TagMenuItem1.Parent.ToString().Split();
 			foreach(string split in parts)
 			{
-				finlacmd = split;
+				lastpart = split;
 			}
 			// Because of &&, the token is converted only for the "Search" item. If it is not
 			// numeric, Convert throws and the outer catch ends the handler, so the file below is
 			// not processed.
-			if(TagMenuItem1.Text =="Search" && Convert.ToInt32(finlacmd) == countstart)
+			if(TagMenuItem1.Text =="Search" && Convert.ToInt32(lastpart) == countstart)
 			{
 				try
 				{
@@ -477,12 +475,12 @@ public partial class Form1 : System.Windows.Forms.Form
 							ListViewItem selectedItem = oplist.SelectedItems[0];
 							operator_peers pop = (operator_peers) selectedItem.Tag;
 							string to = pop.fullid;		
-							string c1 =  constants.opname +" to "+ pop.opname +": ";
+							string prefix =  constants.opname +" to "+ pop.opname +": ";
 
 							
 							try
 							{
-								chserver.sendmessagetoselectedoperator(to," "+c1+constants.imagetag1+S+constants.imagetag2);
+								chserver.sendmessagetoselectedoperator(to," "+prefix+constants.imagetag1+S+constants.imagetag2);
 																
 								this.opmessage.Text="";
 								this.opmessage.Focus();
@@ -509,8 +507,7 @@ public partial class Form1 : System.Windows.Forms.Form
 								SR.Close();
 								return;
 							}	
-							visitor pop = constants.selecteduser;
-							pop.sendmessage(constants.opname +" : "+constants.imagetag1+S+constants.imagetag2 );
+							constants.selecteduser.sendmessage(constants.opname +" : "+constants.imagetag1+S+constants.imagetag2 );
 							
 							constants.selecteduser.showchat(this);
 							tab.SelectedTab=page1;
@@ -538,15 +535,15 @@ public partial class Form1 : System.Windows.Forms.Form
 							ListViewItem selectedItem = oplist.SelectedItems[0];
 							operator_peers pop = (operator_peers) selectedItem.Tag;
 							string to = pop.fullid;		
-							string c1 =  constants.opname +" to "+ pop.opname +": ";
+							string prefix =  constants.opname +" to "+ pop.opname +": ";
 							// The file contents become both the link target and the visible text
 							// of the pushed-page notice.
-							string a1 = "<p><font face=\"Arial\"><font color=\"#800000\">" + "Pushed Page : " + "</font>" + "<a target=\"_blank\" href=\"" + constants.lasturl + "\">" +constants.lasturl + "</a></font>"+ "</p>";
+							string notice = "<p><font face=\"Arial\"><font color=\"#800000\">" + "Pushed Page : " + "</font>" + "<a target=\"_blank\" href=\"" + constants.lasturl + "\">" +constants.lasturl + "</a></font>"+ "</p>";
 
 							try
 							{
 									
-								chserver.sendmessagetoselectedoperator(to," "+c1+a1);
+								chserver.sendmessagetoselectedoperator(to," "+prefix+notice);
 								
 								
 								
@@ -645,7 +642,7 @@ public partial class Form1 : System.Windows.Forms.Form
 		}
 	}
 	
-	private void textchangedmenthod(ref RichTextBox tc)
+	private void textchangedmethod(ref RichTextBox tc)
 	{
 		
 		// bottom underline portion genrator
@@ -745,7 +742,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			
 			// With empty text there is no character to index, so the menu opens without spelling
 			// suggestions.
-			if(Convert.ToBoolean(mo.Text==""))
+			if(mo.Text=="")
 			{				
 				richeditmenu.Show(mo,this.p2);
 			}
@@ -846,10 +843,10 @@ public partial class Form1 : System.Windows.Forms.Form
 				}
 				else
 				{
-					string zen = fs.FullName;
+					string subdir = fs.FullName;
 
-					NewTreeNode =AddDirNode(zen,tnParent);
-					BuildDirectoryTree(zen,NewTreeNode);
+					NewTreeNode =AddDirNode(subdir,tnParent);
+					BuildDirectoryTree(subdir,NewTreeNode);
 				}
 			}
 		
@@ -881,14 +878,13 @@ public partial class Form1 : System.Windows.Forms.Form
 		{			
 			ListViewItem[] selectedItems = new ListViewItem[visitors.SelectedItems.Count];
 			visitors.SelectedItems.CopyTo(selectedItems, 0);
-			ListViewItem[] tempItem =selectedItems;
 			// A note is only for the visitor selected now, not for one selected before.
 			n_sessid = null;
-			if ( tempItem.Length!=0 ) 
+			if ( selectedItems.Length!=0 ) 
 			{ 
-				int selectedIndex3=tempItem[0].Index;
+				int selectedIndex=selectedItems[0].Index;
 				// The session id is kept in the visitor row's Tag.
-				n_sessid = (string) visitors.Items[selectedIndex3].Tag;
+				n_sessid = (string) visitors.Items[selectedIndex].Tag;
 	
 			}
 			if(n_sessid == null)
@@ -1118,7 +1114,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
 		try
 		{
-			textchangedmenthod(ref message);
+			textchangedmethod(ref message);
 		}
 		catch(Exception)
 		{
