@@ -175,9 +175,9 @@ using AxSHDocVw;
 						// The handler is detached before SelectedIndex is set to 3 below, so that
 						// change does not raise combobox_change.
 						try{comboBox1.SelectedIndexChanged -= new System.EventHandler(this.combobox_change);}
-						catch (Exception pqr)
+						catch (Exception ex)
 						{
-							log.writetolog(pqr.Message + pqr.StackTrace);
+							log.writetolog(ex.Message + ex.StackTrace);
 						}
 						comboBox1.Enabled = false;
 						oplist.Clear();
@@ -566,9 +566,8 @@ using AxSHDocVw;
 			
 			try
 			{
-				ListViewItem[] newj = new ListViewItem[visitors.SelectedItems.Count];
-				visitors.SelectedItems.CopyTo(newj, 0);
-				ListViewItem[] p = newj;
+				ListViewItem[] p = new ListViewItem[visitors.SelectedItems.Count];
+				visitors.SelectedItems.CopyTo(p, 0);
 				if(p.Length > 0)
 				{
 					// The visitor row index is used directly as the index into user, so the two
@@ -705,7 +704,7 @@ using AxSHDocVw;
 			{
 				// Close hides the window instead of destroying it, and base.WndProc is not called
 				// for this message. Exiting happens only through exit_click.
-				if (m.Msg == (int) 0x10)//0x10 close
+				if (m.Msg == 0x10)//0x10 close
 				{
 					try
 					{            
@@ -717,7 +716,7 @@ using AxSHDocVw;
 				}
 				else
 				{
-					if (m.Msg == (int) 0x16)//0x16 end session
+					if (m.Msg == 0x16)//0x16 end session
 					{
 						// The layout is saved before the session ends, then the message is passed
 						// on.
@@ -737,9 +736,8 @@ using AxSHDocVw;
 		{
 			try
 			{
-				ListViewItem[] newj = new ListViewItem[info.SelectedItems.Count];
-				info.SelectedItems.CopyTo(newj, 0);
-				ListViewItem[] p = newj;
+				ListViewItem[] p = new ListViewItem[info.SelectedItems.Count];
+				info.SelectedItems.CopyTo(p, 0);
 				// Uses only the first selected row. With no selection, p[0] throws and the error
 				// is swallowed.
 				BrowserControl.displayURL(p[0].Text);
@@ -819,9 +817,9 @@ using AxSHDocVw;
 				// here, such as getcontacts, which would otherwise keep it alive.
 				Environment.Exit(-1);
 			}
-			catch(Exception ab)
+			catch(Exception ex)
 			{
-				log.writetolog(ab.ToString());
+				log.writetolog(ex.ToString());
 			}
 		}
 		/// <summary>
@@ -1110,9 +1108,8 @@ using AxSHDocVw;
 		{
 			try
 			{
-				ListViewItem[] newj = new ListViewItem[visitors.SelectedItems.Count];
-				visitors.SelectedItems.CopyTo(newj, 0);
-				ListViewItem[] p = newj;
+				ListViewItem[] p = new ListViewItem[visitors.SelectedItems.Count];
+				visitors.SelectedItems.CopyTo(p, 0);
 				if(p.Length > 0)
 				{
 					int t = p[0].Index;
@@ -1138,10 +1135,10 @@ using AxSHDocVw;
 						string line;
 						while((line = str.ReadLine()) != null)
 						{
-							ListViewItem newj1 = new ListViewItem(line);
-							newj1.ImageIndex = 1;
-							info.Items.Add(newj1);
-							newj1.SubItems.Add(str2.ReadLine());
+							ListViewItem item = new ListViewItem(line);
+							item.ImageIndex = 1;
+							info.Items.Add(item);
+							item.SubItems.Add(str2.ReadLine());
 						}
 						// The chatting state comes from the text in column 4. A chatting visitor
 						// gets the chat tab and enables sending, and others get the session tab
