@@ -213,7 +213,7 @@ public class chatserver
                     // not undone by the outer catch.
                     setsubitemimages.SetLVSubImages(parent.visitors, 1, 1, 3);
                 }
-                catch (Exception et)
+                catch (Exception)
                 {
                 }
                 Icon s = parent.tray.Icon;
@@ -263,7 +263,7 @@ public class chatserver
     public virtual void sendmessagetoselectedoperator(string op, string message)
     {
 
-        CustomTools.SSLProxyTcpClient kk = constants.mainsock;
+        CustomTools.SSLProxyTcpClient client = constants.mainsock;
         string message_b = message;
         // The operator's own copy is shown wrapped in blue HTML; the original text is restored
         // before sending so the markup does not go over the wire.
@@ -272,7 +272,7 @@ public class chatserver
         message = message_b;
         try
         {
-            StreamWriter sw = new StreamWriter(new BufferedStream(kk.GetStream()));
+            StreamWriter sw = new StreamWriter(new BufferedStream(client.GetStream()));
 
             // Frame format: an "<opmessage>" line, the target operator on its own line, the
             // message, then "</opmessage>".
@@ -354,7 +354,7 @@ public class chatserver
                 {
                     setsubitemimages.SetLVSubImages(parent.visitors, 1, 1, 3);
                 }
-                catch (Exception et)
+                catch (Exception)
                 {
                 }
                 visitor a = new visitor();
