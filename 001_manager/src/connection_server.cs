@@ -72,7 +72,7 @@ public class connection_server
 				{
 					socket.Close();
 				}
-				catch (System.Exception e_frq)
+				catch (System.Exception)
 				{
 				}
 				
@@ -257,7 +257,7 @@ public class connection_server
 			{
 				socket.Close();
 			}
-			catch (System.Exception e_frq)
+			catch (System.Exception)
 			{
 				owner.logout();
 			}
