@@ -193,14 +193,14 @@ public class constants
         selecteduser = null;
         selecteduserchatting = false;
         loggedout = false;
-        String[] StringArray9 = {"http://www.", server, "", directorypath, "smilies/"};
-        smileypath = System.String.Concat(StringArray9);
-        String[] StringArray8 = {"http://www.", server, "", directorypath, "includes/getoperatoremotions.php"};
-        smileylist = System.String.Concat(StringArray8);
-        String[] StringArray7 = {"Software\\", author, "\\", appname, "\\"};
+        String[] smileypathparts = {"http://www.", server, "", directorypath, "smilies/"};
+        smileypath = System.String.Concat(smileypathparts);
+        String[] smileylistparts = {"http://www.", server, "", directorypath, "includes/getoperatoremotions.php"};
+        smileylist = System.String.Concat(smileylistparts);
+        String[] basekeyparts = {"Software\\", author, "\\", appname, "\\"};
         
 
-        basekey = System.String.Concat(StringArray7);
+        basekey = System.String.Concat(basekeyparts);
         opupdating = false;
         laststatus = -1;
         show_popup_always = false;
