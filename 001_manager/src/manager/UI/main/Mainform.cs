@@ -284,7 +284,7 @@ namespace manager.UI.main
 
 				}
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 			}
 		}
