@@ -474,7 +474,7 @@ namespace manager.UI.Edit
 				txtk5.DataBindings.Add("Text",ds,"Keys.Key5");
 				txtk6.DataBindings.Add("Text",ds,"Keys.Key6");
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
 			}
 		}
