@@ -174,11 +174,11 @@ public class welcomemessage : System.Windows.Forms.Form
 		try
 		{
 			constants.welcomemessage=url.Text;
-			Microsoft.Win32.RegistryKey vistitorpagebasekey=Microsoft.Win32.Registry.CurrentUser.CreateSubKey(constants.basekey);
-			vistitorpagebasekey.SetValue("welcomemessage",url.Text);
+			Microsoft.Win32.RegistryKey key=Microsoft.Win32.Registry.CurrentUser.CreateSubKey(constants.basekey);
+			key.SetValue("welcomemessage",url.Text);
 			this.DialogResult=DialogResult.OK;
 		}
-		catch(Exception ex)
+		catch(Exception)
 		{
 		}
 	}
@@ -189,7 +189,7 @@ public class welcomemessage : System.Windows.Forms.Form
 			this.DialogResult=DialogResult.Cancel;
 
 		}
-		catch(Exception ex)
+		catch(Exception)
 		{
 		}
 	}
@@ -200,7 +200,7 @@ public class welcomemessage : System.Windows.Forms.Form
 		{
 			this.ActiveControl=url;
 		}
-		catch(Exception ex)
+		catch(Exception)
 		{}
 	}
 }
