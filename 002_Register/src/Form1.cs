@@ -30,10 +30,10 @@ public class Form1 : System.Windows.Forms.Form
 
 	private void InitBlock()
 	{
-		// The field s is initialised before the constructor body runs, so the path already holds
+		// The field basekey is initialised before the constructor body runs, so the path already holds
 		// both names. If that key is missing, OpenSubKey returns null and the next line throws,
 		// which stops the form from being built.
-		mykey = Registry.CurrentUser.OpenSubKey(s);
+		mykey = Registry.CurrentUser.OpenSubKey(basekey);
 		basedir = mykey.GetValue("basedir").ToString();
 	}
 
@@ -41,7 +41,7 @@ public class Form1 : System.Windows.Forms.Form
 	/// The static names are set before this instance field, so the path is built from them. A
 	/// missing app setting is joined in as empty text.
 	/// </summary>
-	private string s = "Software\\" + Company_Name + "\\" + Brand_Name + "\\";
+	private string basekey = "Software\\" + Company_Name + "\\" + Brand_Name + "\\";
 	internal Container components = new Container();
 
 	public Form1()

@@ -13,7 +13,7 @@ public class BrowserControl
 	/// Path is built at instance construction from the static config values, so "appname" and
 	/// "Company_Name" are read before any instance exists.
 	/// </summary>
-	string s =  "Software\\"+Company_Name+"\\"+Brand_Name+"\\";
+	string basekey =  "Software\\"+Company_Name+"\\"+Brand_Name+"\\";
 	public BrowserControl()
 	{
 		InitBlock();
@@ -22,7 +22,7 @@ public class BrowserControl
 	{
 			// The opened key is stored in a static field, so each new instance replaces it for all
 			// users of the class.
-			mykey=Registry.CurrentUser.OpenSubKey(s);
+			mykey=Registry.CurrentUser.OpenSubKey(basekey);
 			// On a first run the key or its basedir value may be missing; basedir then stays unset.
 			if (mykey != null && mykey.GetValue("basedir") != null)
 				basedir = mykey.GetValue("basedir").ToString();
