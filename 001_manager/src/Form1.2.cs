@@ -100,7 +100,7 @@ public partial class Form1 : System.Windows.Forms.Form
     private TagMenuItem tagmenuitem = new TagMenuItem("Canned Manager");
 
     public int status_id = 0;
-    RichTextBox nitintry = new RichTextBox();
+    RichTextBox wordselection = new RichTextBox();
     private Point p1 = default(Point);
     private Point p2 = Point.Empty;
 
@@ -1247,7 +1247,7 @@ public partial class Form1 : System.Windows.Forms.Form
                 int index = items[0].Index;
                 if (index <= user.Count)
                 {
-                    if (constants.is_chatting(visitors.Items[index].SubItems[4].Text.ToString()))
+                    if (constants.is_chatting(visitors.Items[index].SubItems[4].Text))
                     {
                         MessageBox.Show(strings.alreadychatting, constants.appname);
                         return;

@@ -323,7 +323,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{
 				int current = items[0].Index;
 				string data = visitors.Items[current].SubItems[1].Text;
-				SupportClass.ClipboardSetDataObject(data,true);
+				Clipboard.SetDataObject(data,true);
 			}
 		}
 		catch (Exception ex) {}
@@ -353,7 +353,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{
 				int current = items[0].Index;
 				string data = visitors.Items[current].Text;
-				SupportClass.ClipboardSetDataObject(data,true);
+				Clipboard.SetDataObject(data,true);
 			}
 		}
 		catch (Exception ex) {}
@@ -369,7 +369,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{
 				int current = items[0].Index;
 				string data = session.Items[current].SubItems[1].Text;
-				SupportClass.ClipboardSetDataObject(data,true);
+				Clipboard.SetDataObject(data,true);
 			}
 		}
 		catch (Exception ex) {}
@@ -385,7 +385,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{
 				int current = items[0].Index;
 				string data = history_list.Items[current].Text;
-				SupportClass.ClipboardSetDataObject(data,true);
+				Clipboard.SetDataObject(data,true);
 			}
 		}
 		catch (Exception ex) {}
@@ -401,7 +401,7 @@ public partial class Form1 : System.Windows.Forms.Form
 			{
 				int current = items[0].Index;
 				string data = info.Items[current].Text;
-				SupportClass.ClipboardSetDataObject(data,true);
+				Clipboard.SetDataObject(data,true);
 			}
 		}
 		catch (Exception ex) {}
@@ -483,9 +483,9 @@ public partial class Form1 : System.Windows.Forms.Form
 			if (opmessage.Focused) focus = opmessage; else focus = message;
 			focus.SelectionFont = normalFont;
 			focus.SelectionColor = Color.Black;
-			// The selection is copied from nitintry, not from the target box.
-			int tmpcur = nitintry.SelectionStart;
-			int tmpcurlen = nitintry.SelectionLength;
+			// The selection is copied from wordselection, not from the target box.
+			int tmpcur = wordselection.SelectionStart;
+			int tmpcurlen = wordselection.SelectionLength;
 			focus.SelectionStart = tmpcur;
 			focus.SelectionLength = tmpcurlen;
 			focus.SelectedText = ((MenuItem)sender).Text;
@@ -744,13 +744,13 @@ public partial class Form1 : System.Windows.Forms.Form
 			ListViewItem tmp = oplist.SelectedItems[0];
 			operator_peers peer = (operator_peers)tmp.Tag;
 			string receiver = peer.fullid;
-			string manager = constants.opname + " to " + peer.opname + ": ";
+			string prefix = constants.opname + " to " + peer.opname + ": ";
 			try
 			{
 				// The text is prefixed with "sender to receiver: " and its newlines are turned
 				// into <br>. The box is cleared only after the send returns; on failure the text
 				// stays for a retry.
-				chserver.sendmessagetoselectedoperator(receiver," "+manager+opmessage.Text.Trim().Replace("\n","<br>"));
+				chserver.sendmessagetoselectedoperator(receiver," "+prefix+opmessage.Text.Trim().Replace("\n","<br>"));
 				opmessage.Text = "";
 				opmessage.Focus();
 				return;

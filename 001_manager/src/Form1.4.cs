@@ -672,7 +672,7 @@ public partial class Form1 : System.Windows.Forms.Form
 					int currWordPosition = 0;
 					String[] currWords;
 
-					currWords = tc.Text.Split();  // Will split each word by its iSRspective spaces, contains array of all individual words
+					currWords = tc.Text.Split();  // Will split each word by its respective spaces, contains array of all individual words
 					{
 						foreach (String currWord in currWords)
 						{
@@ -756,9 +756,9 @@ public partial class Form1 : System.Windows.Forms.Form
 				else
 					index = mo.GetCharIndexFromPosition(p1);
 				
-				// nitintry gets the same text so that the same index and length select the same
+				// wordselection gets the same text so that the same index and length select the same
 				// word in both boxes.
-				nitintry.Text=mo.Text;
+				wordselection.Text=mo.Text;
 
 				int length = 1;
 				// If the character under the point is whitespace, nothing is selected and no menu
@@ -785,8 +785,8 @@ public partial class Form1 : System.Windows.Forms.Form
 
 					mo.SelectionStart = index;
 					mo.SelectionLength = length;
-					nitintry.SelectionStart = index;
-					nitintry.SelectionLength = length;
+					wordselection.SelectionStart = index;
+					wordselection.SelectionLength = length;
 
 					ignoreUpper = true;
 

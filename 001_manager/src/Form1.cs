@@ -492,10 +492,10 @@ public partial class Form1:Form
 						// skipped for this pass. For example, with 10:00 there and modechangetime
 						// at 5, the row turns offline once the local clock passes 10:05, and it is
 						// purged once purgetime minutes have passed.
-						System.DateTime d1 = System.DateTime.Parse(visitors.Items[i].SubItems[2].Text.ToString());
+						System.DateTime d1 = System.DateTime.Parse(visitors.Items[i].SubItems[2].Text);
 						// A visitor who is chatting is never marked offline or purged, however old
 						// its time is.
-						if (constants.is_chatting(visitors.Items[i].SubItems[4].Text.ToString()))
+						if (constants.is_chatting(visitors.Items[i].SubItems[4].Text))
 						{
 							setsubitemimages.changeStatus(visitors, i, 4, 8);
 						}
@@ -588,7 +588,7 @@ public partial class Form1:Form
 				{
 					visitors.Items[i].BackColor = System.Drawing.Color.Silver;
 				}
-				else if (constants.is_chatting(visitors.Items[i].SubItems[4].Text.ToString()))
+				else if (constants.is_chatting(visitors.Items[i].SubItems[4].Text))
 				{
 					visitors.Items[i].BackColor = System.Drawing.Color.Beige;
 				}

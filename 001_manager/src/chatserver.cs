@@ -313,7 +313,7 @@ public class chatserver
                     parent.visitors.Items[y].SubItems[3].Text = ((visitor)parent.user[y]).totalpages.ToString();
                     // The status is overwritten with "new page" only when the row is not in one of
                     // the three chat states, so a chat in progress stays visible.
-                    if (parent.visitors.Items[y].SubItems[4].Text.CompareTo(strings.chat1) != 0 && parent.visitors.Items[y].SubItems[4].Text.ToString().CompareTo(strings.chat2) != 0 && parent.visitors.Items[y].SubItems[4].Text.ToString().CompareTo(strings.chat3) != 0)
+                    if (parent.visitors.Items[y].SubItems[4].Text.CompareTo(strings.chat1) != 0 && parent.visitors.Items[y].SubItems[4].Text.CompareTo(strings.chat2) != 0 && parent.visitors.Items[y].SubItems[4].Text.CompareTo(strings.chat3) != 0)
                     {
                         parent.visitors.Items[y].SubItems[4].Text = strings.newpage;
                         setsubitemimages.changeStatus(parent.visitors, y, 4, 4);

@@ -74,7 +74,7 @@ public class code : System.Windows.Forms.Form
 	{
 		try
 		{
-			SupportClass.ClipboardSetDataObject(snippet.Text, true);
+			Clipboard.SetDataObject(snippet.Text, true);
 		}
 		catch (Exception ex)
 		{

@@ -193,14 +193,9 @@ public class constants
         selecteduser = null;
         selecteduserchatting = false;
         loggedout = false;
-        String[] smileypathparts = {"http://www.", server, "", directorypath, "smilies/"};
-        smileypath = System.String.Concat(smileypathparts);
-        String[] smileylistparts = {"http://www.", server, "", directorypath, "includes/getoperatoremotions.php"};
-        smileylist = System.String.Concat(smileylistparts);
-        String[] basekeyparts = {"Software\\", author, "\\", appname, "\\"};
-        
-
-        basekey = System.String.Concat(basekeyparts);
+        smileypath = "http://www." + server + directorypath + "smilies/";
+        smileylist = "http://www." + server + directorypath + "includes/getoperatoremotions.php";
+        basekey = "Software\\" + author + "\\" + appname + "\\";
         opupdating = false;
         laststatus = -1;
         show_popup_always = false;

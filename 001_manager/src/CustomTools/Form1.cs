@@ -1143,7 +1143,7 @@ using AxSHDocVw;
 						// The chatting state comes from the text in column 4. A chatting visitor
 						// gets the chat tab and enables sending, and others get the session tab
 						// with sending turned off.
-						if(constants.is_chatting(p[0].SubItems[4].Text.ToString()))
+						if(constants.is_chatting(p[0].SubItems[4].Text))
 						{
 							tab.SelectedTab = page1;
 							visitors.Items[t].SubItems[4].Text = strings.chat3;
@@ -1208,11 +1208,11 @@ using AxSHDocVw;
 				myitem.ImageIndex = 0;
 				session.Items.Add(myitem);
 				myitem = new ListViewItem("Current Page");
-				myitem.SubItems.Add(j.SubItems[1].Text.ToString());
+				myitem.SubItems.Add(j.SubItems[1].Text);
 				myitem.ImageIndex = 1;
 				session.Items.Add(myitem);
 				myitem = new ListViewItem("Time current page Entered ");
-				myitem.SubItems.Add(j.SubItems[2].Text.ToString());
+				myitem.SubItems.Add(j.SubItems[2].Text);
 				myitem.ImageIndex = 2;
 				session.Items.Add(myitem);
 				myitem = new ListViewItem("Total Pages ");
@@ -1262,7 +1262,7 @@ using AxSHDocVw;
 						// Decoding happens before the split, so an encoded '=' also splits. Only
 						// the text between the first and second '=' is kept as the value. An entry
 						// with no '=' throws and is logged and skipped.
-						String[] pair = URLDecoder.decode(mine[i]).Split('=');
+						String[] pair = HttpUtility.UrlDecode(mine[i]).Split('=');
 						string[] x = new string[2];
 						x[0] = pair[0];
 						x[1] = pair[1];

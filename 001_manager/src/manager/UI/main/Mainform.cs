@@ -211,7 +211,7 @@ namespace manager.UI.main
 			new CannedMngr(this.mrchtxt,System.IO.Path.GetFullPath("F:"),new Form1()).Show();
 		}
 
-		private void txtchatbo_TextChanged(object sender, System.EventArgs e)
+		private void txtchatbox_TextChanged(object sender, System.EventArgs e)
 		{
 		
 		}
