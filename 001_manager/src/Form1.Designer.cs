@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// The designer part of the main window: creates the controls, menus and image lists that the
-/// other Form1 parts use, and wires their handlers. initprog (Form1.2.cs) fills the main menu,
+/// other Form1 parts use, and wires their handlers. initprog (Form1.Init.cs) fills the main menu,
 /// the tray menu and the status bar itself, so those are left empty here.
 /// </summary>
 public partial class Form1 : System.Windows.Forms.Form
