@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 make -s -C stubs/win32
-for p in 002_Register/Register.csproj 001_manager/CustomTools.csproj 001_manager/Mainform/Mainform.csproj \
+for p in Register/Register.csproj CustomTools/CustomTools.csproj CustomTools/Mainform/Mainform.csproj \
 	stubs/server/Server.csproj tests/Tests.csproj; do
 	dotnet build "$p" -nologo -v:q -clp:ErrorsOnly
 done

@@ -2,7 +2,7 @@
 # Install step (the original shipped a Windows installer): lays out basedir from setup/basedir,
 # builds the Jet stand-in's database, builds the native stand-in, maps www.localhost to this machine
 # and writes the registry values both programs read (gaps.md 8.1) into Mono's registry of $HOME,
-# under HKCU Software\<author>\<appname>\ taken from 001_manager/App.config.
+# under HKCU Software\<author>\<appname>\ taken from CustomTools/App.config.
 # Usage: setup/install.sh [basedir] [--mainform DIR]
 #   basedir defaults to $HOME/chatdesk. --mainform DIR also makes DIR/F: a link to basedir, the
 #   source folder "F:" the Mainform window opens (start it from DIR).
@@ -18,7 +18,7 @@ while [ $# -gt 0 ]; do
 done
 mkdir -p "$basedir"
 basedir=$(cd "$basedir" && pwd)
-setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$root/001_manager/App.config"; }
+setting() { sed -n "s/.*key=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$root/CustomTools/App.config"; }
 key="Software\\$(setting author)\\$(setting appname)\\"
 
 # basedir: icons, smilies, sounds, Canned Manager, hotkeyDB (items already there are kept)

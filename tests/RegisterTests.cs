@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
-// 002_Register's sign-in dialog against the stand-in server (accounts in stubs/server/accounts.txt).
+// Register's sign-in dialog against the stand-in server (accounts in stubs/server/accounts.txt).
 [Collection("setup")]
 public class RegisterTests
 {

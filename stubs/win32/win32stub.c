@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Windows DLLs the console calls: user32, kernel32, wininet, winmm and the
  * AppFace skin engine (appface.dll). One native library, mapped to those names by the <dllmap>
- * lines in 001_manager/App.config. Only the functions the program calls, with the signatures it
+ * lines in CustomTools/App.config. Only the functions the program calls, with the signatures it
  * declares. Window and caret calls do nothing; GetSystemTime reads the clock; the machine counts
  * as connected; no screen saver runs; PlaySound writes the file name it was asked to play, one
  * per line, to $WIN32STUB_SOUNDLOG, or to sound.log next to this library when that is unset.
