@@ -1,7 +1,7 @@
 #!/bin/bash
 # Install step (the original shipped a Windows installer): lays out basedir from setup/basedir,
 # builds the Jet stand-in's database, builds the native stand-in, maps www.localhost to this machine
-# and writes the registry values both programs read (gaps.md 8.1) into Mono's registry of $HOME,
+# and writes the registry values both programs read into Mono's registry of $HOME,
 # under HKCU Software\<author>\<appname>\ taken from CustomTools/App.config.
 # Usage: setup/install.sh [basedir] [--mainform DIR]
 #   basedir defaults to $HOME/chatdesk. --mainform DIR also makes DIR/F: a link to basedir, the
