@@ -113,7 +113,7 @@ public partial class SigninTests
 		SignOut();
 		SignIn("1001", "secret", false);
 		Chat("i1", "127.0.2.5");
-		OnUI(delegate { form.message.Text = ""; });
+		OnUI(delegate { form.message.Text = ""; form.message.Focus(); });	// canned text goes to the focused box
 		Insert("Frequently Used Responses", "Greeting");
 		Until(delegate { return form.message.Text.Trim() == Canned("Frequently Used Responses/Greeting.txt"); }, "greeting in the chat box");
 		Insert("HTML", "Thanks");
